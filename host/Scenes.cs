@@ -1,0 +1,65 @@
+using UnityEngine;
+using static Build;
+
+/// <summary>The scene builders, registered by the names the scripts load.</summary>
+public static partial class Scenes
+{
+	/// <summary>Where the host keeps PlayerPrefs between runs, as a phone does.</summary>
+	public const string PrefsFile = "PlayerPrefs.txt";
+
+	public static void Register()
+	{
+		Engine.RegisterScene("Splash", Splash);
+		Engine.RegisterScene("Menu", Menu);
+	}
+
+	/// <summary>The splash: a loading animation while loading2 loads the menu; MenuLoaderAfterSplash stands behind it.</summary>
+	static void Splash()
+	{
+		Camera();
+		var splash = Obj("Splash");
+		var loader = splash.AddComponent<MenuLoaderAfterSplash>();
+		loader.SceneName = "Menu";
+		loader.LoadingDelay = 4;
+		var animation = Obj("LoadingAnimation", splash).AddComponent<loading_animation>();
+		animation.loading_imgs = Objs(animation.gameObject, false, "loading_img1", "loading_img2", "loading_img3", "loading_img4",
+			"loading_img5", "loading_img6", "loading_img7", "loading_img8", "loading_img9");
+		var screen = Obj("LoadingScreen", splash).AddComponent<loading2>();
+		screen.levelName = "Menu";
+		screen.Bars = Obj("Bars", screen.gameObject, false);
+		screen.LoadingImage = Image("LoadingImage", screen.Bars, 0);
+		screen.LoadinText = Text("LoadingText", screen.Bars, "Loading...");
+	}
+
+	static void Menu()
+	{
+		Camera();
+		var canvas = Obj("Canvas");
+		var gm = Obj("GameManager").AddComponent<Game_Manager_Main_Menu_New>();
+		gm.MainObjects = Obj("MainObjects", canvas);
+		gm.TotalCashText = Text("TotalCashText", gm.MainObjects);
+		gm.ShopObjects = Obj("ShopObjects", canvas, false);
+		gm.QuitObjects = Obj("QuitObjects", canvas, false);
+		gm.SettingObjects = Obj("SettingObjects", canvas, false);
+		gm.sound_obj = Objs(gm.SettingObjects, true, "SoundOff", "SoundOn");
+		gm.music_obj = Objs(gm.SettingObjects, true, "MusicOff", "MusicOn");
+		gm.upBgObjects = Obj("upBgObjects", canvas, false);
+		gm.FadeOutImageObject = Obj("FadeOutImage", canvas, false);
+		gm.LoadingObjects = Obj("LoadingObjects", canvas, false);
+		gm.LoadingText = Text("LoadingText", gm.LoadingObjects, "0%");
+		gm.ButtonClickSound = Clip("ButtonClick");
+		gm.SimpleButtonClickSound = Clip("SimpleButtonClick");
+		SwitchEffects(gm);
+	}
+
+	static void SwitchEffects(Game_Manager_Main_Menu_New gm)
+	{
+		gm.BikeSwitchEffectCube = Obj("BikeSwitchEffectCube");
+		gm.BikeSwitchEffect1 = Engine.Prefab("BikeSwitchEffect1");
+		gm.BikeSwitchEffect2 = Engine.Prefab("BikeSwitchEffect2");
+		gm.BikeSwitchEffect3 = Engine.Prefab("BikeSwitchEffect3");
+		gm.BikeSwitchEffect4 = Engine.Prefab("BikeSwitchEffect4");
+		gm.BikeSwitchEffect5 = Engine.Prefab("BikeSwitchEffect5");
+		gm.BikeSwitchEffect6 = Engine.Prefab("BikeSwitchEffect6");
+	}
+}
