@@ -399,7 +399,7 @@ public class CollisionDetectorCS : MonoBehaviour {
 			PlayerPrefs.SetInt("CURRENT_CASH", PlayerPrefs.GetInt("CURRENT_CASH", 0) + 10);
 			
 			// The coin rises upward for a second before it is destroyed.
-			obj.collider.gameObject.GetComponent<translatee>().TranslationSpeedY = 2.0f;
+			obj.collider.gameObject.GetComponent<Translate>().TranslationSpeedY = 2.0f;
 			Destroy (obj.collider.gameObject, 1.0f);
 
 			

@@ -672,15 +672,15 @@ public class Game_Manager_Main_Menu_New : MonoBehaviour {
 		
 		ShowBike4Stats();	
 		
-		// Racers 5 and 6 reuse racer 4's ownership flag and lock text, so buying racer 4 unlocks
-		// all three.
-		if(PlayerPrefs.GetInt("IS_BIKE4_LOCKED", 0) == 0)
+		// Racers 5 and 6 have their own ownership flags, as the store writes them, and reuse racer
+		// 4's lock text.
+		if(PlayerPrefs.GetInt("IS_BIKE5_LOCKED", 0) == 0)
 		{
 			ShowBike4LockText();
 			NextButton.SetActive(false);
 			PurchaseButton.SetActive(true);
 		}
-		else if(PlayerPrefs.GetInt("IS_BIKE4_LOCKED", 0) == 1)
+		else if(PlayerPrefs.GetInt("IS_BIKE5_LOCKED", 0) == 1)
 		{
 			DisableAllBikeLockText();
 			PlayerPrefs.SetInt("OPPONENT_CAR", 5);
@@ -695,13 +695,13 @@ public class Game_Manager_Main_Menu_New : MonoBehaviour {
 		
 		ShowBike4Stats();	
 		
-		if(PlayerPrefs.GetInt("IS_BIKE4_LOCKED", 0) == 0)
+		if(PlayerPrefs.GetInt("IS_BIKE6_LOCKED", 0) == 0)
 		{
 			ShowBike4LockText();
 			NextButton.SetActive(false);
 			PurchaseButton.SetActive(true);
 		}
-		else if(PlayerPrefs.GetInt("IS_BIKE4_LOCKED", 0) == 1)
+		else if(PlayerPrefs.GetInt("IS_BIKE6_LOCKED", 0) == 1)
 		{
 			DisableAllBikeLockText();
 			PlayerPrefs.SetInt("OPPONENT_CAR", 6);

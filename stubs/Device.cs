@@ -48,10 +48,24 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None, Escape, Space, Return, LeftArrow, RightArrow, UpArrow, DownArrow }
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+	public struct Touch
+	{
+		public Vector2 position;
+		public TouchPhase phase;
+		public int fingerId;
+	}
+
+	public enum KeyCode { None, Escape, Space, Return, LeftArrow, RightArrow, UpArrow, DownArrow, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
 
 	public static class Input
 	{
+		/// <summary>The touches of this frame; the host and the tests set them frame by frame.</summary>
+		public static Touch[] touches = new Touch[0];
+		public static int touchCount => touches.Length;
+		public static Touch GetTouch(int i) => touches[i];
+
 		static readonly HashSet<KeyCode> queued = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
 
 		/// <summary>Presses a key for the next frame; it is released the frame after.</summary>
@@ -69,12 +83,13 @@ namespace UnityEngine
 			queued.Clear();
 		}
 
-		internal static void Clear() { queued.Clear(); down.Clear(); up.Clear(); }
+		internal static void Clear() { queued.Clear(); down.Clear(); up.Clear(); touches = new Touch[0]; }
 	}
 
 	public static class Screen
 	{
 		public static int sleepTimeout;
+		public static int width = 1920, height = 1080;
 	}
 
 	public static class SleepTimeout
@@ -98,16 +113,20 @@ namespace UnityEngine
 		}
 	}
 
+	public enum AudioRolloffMode { Logarithmic, Linear, Custom }
+
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1;
+		public float volume = 1, pitch = 1, spatialBlend, spread, maxDistance = 500;
+		public AudioRolloffMode rolloffMode;
 		public bool isPlaying { get; private set; }
 
 		public void Play() => isPlaying = true;
+		public void Pause() => isPlaying = false;
 
 		/// <summary>As Unity does: a temporary "One shot audio" object plays the clip at the point, then goes.</summary>
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1)
 		{
 			var g = new GameObject("One shot audio");
 			g.transform.position = position;

@@ -29,6 +29,8 @@ namespace UnityEngine
 		public static string LoadedScene = "";
 		public static bool QuitRequested;
 		public static readonly List<string> Logs = new List<string>();
+		/// <summary>The GUI labels of the last frame.</summary>
+		public static readonly List<string> Labels = new List<string>();
 		public static TextWriter Output = TextWriter.Null;
 		public static event Action<string> SceneLoaded;
 
@@ -56,6 +58,8 @@ namespace UnityEngine
 			time = 0; frameCount = 0; Time.timeScale = 1;
 			PlayerPrefs.Clear();
 			Input.Clear();
+			Advertisements.Advertisement.Reset();
+			Heyzap.HZIncentivizedAd.Reset();
 		}
 
 		public static void Log(string line)
@@ -356,6 +360,7 @@ namespace UnityEngine
 			Time.deltaTime = FrameSeconds * Time.timeScale;
 			time += Time.deltaTime;
 			Input.NextFrame();
+			Labels.Clear();
 
 			var live = Behaviours();
 			foreach (var mb in live)
@@ -375,8 +380,9 @@ namespace UnityEngine
 				if (!co.done && Ready(co)) Advance(co);
 			coroutines.RemoveAll(c => c.done);
 
-			foreach (var mb in live)
-				if (mb.started && Runs(mb)) Call(mb, "LateUpdate");
+			foreach (var name in new[] { "LateUpdate", "OnGUI" })
+				foreach (var mb in live)
+					if (mb.started && Runs(mb)) Call(mb, name);
 
 			foreach (var d in doomed.ToList())
 				if (d.at <= time + 1e-6) { doomed.Remove(d); DestroyNow(d.obj); }

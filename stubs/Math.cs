@@ -35,6 +35,28 @@ namespace UnityEngine
 		public override string ToString() => $"({x:0.0}, {y:0.0}, {z:0.0})";
 	}
 
+	public struct Vector2
+	{
+		public float x, y;
+
+		public Vector2(float x, float y) { this.x = x; this.y = y; }
+
+		public float magnitude => (float)Math.Sqrt(x * x + y * y);
+
+		public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
+		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
+		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
+	}
+
+	public struct Rect
+	{
+		public float x, y, width, height;
+
+		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+
+		public bool Contains(Vector2 p) => p.x >= x && p.x < x + width && p.y >= y && p.y < y + height;
+	}
+
 	public struct Quaternion
 	{
 		public float x, y, z, w;
@@ -91,11 +113,34 @@ namespace UnityEngine
 		}
 
 		public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
+
+		public static Quaternion FromToRotation(Vector3 from, Vector3 to)
+		{
+			var a = from / from.magnitude;
+			var b = to / to.magnitude;
+			var c = new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+			var w = 1 + a.x * b.x + a.y * b.y + a.z * b.z;
+			if (w < 1e-6f) return Math.Abs(a.x) > Math.Abs(a.z) ? new Quaternion(-a.y, a.x, 0, 0).Normalized() : new Quaternion(0, -a.z, a.y, 0).Normalized();
+			return new Quaternion(c.x, c.y, c.z, w).Normalized();
+		}
+
+		Quaternion Normalized()
+		{
+			var m = (float)Math.Sqrt(x * x + y * y + z * z + w * w);
+			return new Quaternion(x / m, y / m, z / m, w / m);
+		}
 	}
 
 	public static class Mathf
 	{
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
+		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
+
+		public static float LerpAngle(float a, float b, float t)
+		{
+			var d = ((b - a) % 360 + 540) % 360 - 180;
+			return a + d * Clamp01(t);
+		}
 	}
 
 	public static class Random

@@ -51,13 +51,14 @@ namespace UnityEngine
 		public int layer;
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name)
+		public GameObject(string name, params Type[] types)
 		{
 			this.name = name;
-			var t = new Transform();
+			var t = types.Contains(typeof(RectTransform)) ? new RectTransform() : new Transform();
 			t.go = this;
 			components.Add(t);
 			Engine.Register(this);
+			foreach (var c in types.Where(c => c != typeof(RectTransform))) AddComponent(c);
 		}
 
 		public Transform transform => (Transform)components[0];
@@ -97,10 +98,17 @@ namespace UnityEngine
 		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
 		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 
-		public void SendMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		public void SendMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
+			Send(new[] { this }, method, value, options);
+
+		public void BroadcastMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
+			Send(Tree().Where(g => g.activeInHierarchy), method, value, options);
+
+		static void Send(IEnumerable<GameObject> targets, string method, object value, SendMessageOptions options)
 		{
+			if (value is SendMessageOptions o) { options = o; value = null; }
 			bool got = false;
-			foreach (var b in components.OfType<MonoBehaviour>().ToArray())
+			foreach (var b in targets.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray())
 				got |= Engine.Call(b, method, value, true);
 			if (!got && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + method + " has no receiver!");
@@ -122,6 +130,7 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => go.GetComponentsInChildren<T>(includeInactive);
 		public void SendMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => go.SendMessage(method, value, options);
+		public void BroadcastMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => go.BroadcastMessage(method, value, options);
 	}
 
 	public class Transform : Component, IEnumerable
@@ -161,6 +170,12 @@ namespace UnityEngine
 			get => parentField == null ? localRotation : parentField.rotation * localRotation;
 			set => localRotation = parentField == null ? value : Quaternion.Inverse(parentField.rotation) * value;
 		}
+
+		public Vector3 forward => rotation * Vector3.forward;
+		public Vector3 up => rotation * Vector3.up;
+
+		public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
+		public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);
 
 		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }

@@ -13,6 +13,10 @@ public class AdsManager
 	public void HideBanner() => Request("HideBanner");
 	public void ShowInterstitial() => Request("ShowInterstitial");
 	public void ShowUnityAdd() => Request("ShowUnityAdd");
+	public void showHezap_elseAplovin() => Request("showHezap_elseAplovin");
+	public void ShowUnityAddAndHeyzapp() => Request("ShowUnityAddAndHeyzapp");
+	public void ShowUnityApplovin() => Request("ShowUnityApplovin");
+	public void showRewarded_UnityElseApplovin() => Request("showRewarded_UnityElseApplovin");
 }
 
 public static class SocialNetworks

@@ -1,0 +1,43 @@
+// Stand-in for the Simple Waypoint System movers hoMove and iMove: a small working replacement that
+// moves its object along a path (a Transform whose children are the waypoints) at `speed`, heading
+// for waypoint `currentPoint` and looping at the path's end.
+using UnityEngine;
+
+public abstract class WaypointMover : MonoBehaviour
+{
+	public Transform path;
+	public float speed = 5;
+	public int currentPoint;
+	bool moving;
+
+	void Start() => StartMove();
+
+	public void StartMove() => moving = path != null && path.childCount > 0;
+	public void Stop() => moving = false;
+	public void Pause() => moving = false;
+	public void Resume() => StartMove();
+	public void ChangeSpeed(float value) => speed = value;
+
+	void Update()
+	{
+		if (!moving) return;
+		var step = speed * Time.deltaTime;
+		while (step > 0)
+		{
+			var target = path.GetChild(currentPoint).position;
+			var gap = Vector3.Distance(transform.position, target);
+			if (gap > step)
+			{
+				transform.position += (target - transform.position) * (step / gap);
+				return;
+			}
+			transform.position = target;
+			step -= gap;
+			currentPoint = (currentPoint + 1) % path.childCount;
+		}
+	}
+}
+
+public class hoMove : WaypointMover { }
+
+public class iMove : WaypointMover { }
