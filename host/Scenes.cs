@@ -11,6 +11,7 @@ public static partial class Scenes
 	{
 		Engine.RegisterScene("Splash", Splash);
 		Engine.RegisterScene("Menu", Menu);
+		Engine.RegisterScene("Store", Store);
 	}
 
 	/// <summary>The splash: a loading animation while loading2 loads the menu; MenuLoaderAfterSplash stands behind it.</summary>
@@ -35,9 +36,15 @@ public static partial class Scenes
 	{
 		Camera();
 		var canvas = Obj("Canvas");
+		MenuManager(canvas, Obj("MainObjects", canvas));
+	}
+
+	/// <summary>Game_Manager_Main_Menu_New with the panels, sprites, texts and sounds it links to.</summary>
+	static Game_Manager_Main_Menu_New MenuManager(GameObject canvas, GameObject main)
+	{
 		var gm = Obj("GameManager").AddComponent<Game_Manager_Main_Menu_New>();
-		gm.MainObjects = Obj("MainObjects", canvas);
-		gm.TotalCashText = Text("TotalCashText", gm.MainObjects);
+		gm.MainObjects = main;
+		gm.TotalCashText = Text("TotalCashText", main);
 		gm.ShopObjects = Obj("ShopObjects", canvas, false);
 		gm.QuitObjects = Obj("QuitObjects", canvas, false);
 		gm.SettingObjects = Obj("SettingObjects", canvas, false);
@@ -50,6 +57,7 @@ public static partial class Scenes
 		gm.ButtonClickSound = Clip("ButtonClick");
 		gm.SimpleButtonClickSound = Clip("SimpleButtonClick");
 		SwitchEffects(gm);
+		return gm;
 	}
 
 	static void SwitchEffects(Game_Manager_Main_Menu_New gm)

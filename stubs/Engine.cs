@@ -52,7 +52,11 @@ namespace UnityEngine
 		/// <summary>Clears every object, timer, pref and input: a fresh start with the scenes kept.</summary>
 		public static void Reset()
 		{
-			foreach (var g in objects) g.destroyed = true;
+			foreach (var g in objects)
+			{
+				g.destroyed = true;
+				foreach (var c in g.components) c.destroyed = true;
+			}
 			objects.Clear(); invokes.Clear(); coroutines.Clear(); doomed.Clear(); loads.Clear(); Logs.Clear();
 			pendingScene = null; LoadedScene = ""; QuitRequested = false;
 			time = 0; frameCount = 0; Time.timeScale = 1;
@@ -223,10 +227,10 @@ namespace UnityEngine
 		public static bool Call(MonoBehaviour mb, string name, object arg = null, bool withArg = false)
 		{
 			var m = (withArg && arg != null ? Method(mb.GetType(), name, 1) : null) ?? Method(mb.GetType(), name, 0);
-			if (m == null && withArg) m = Method(mb.GetType(), name, 1);
-			if (m == null) return false;
+			if (m == null) m = Method(mb.GetType(), name, 1);
+			if (m == null || !withArg && !m.GetParameters().All(p => p.IsOptional)) return false;
 			var ps = m.GetParameters();
-			object[] args = ps.Length == 0 ? null : new[] { Convert(arg, ps[0].ParameterType) };
+			object[] args = ps.Length == 0 ? null : new[] { withArg ? Convert(arg, ps[0].ParameterType) : ps[0].DefaultValue };
 			try
 			{
 				var result = m.Invoke(mb, args);

@@ -157,9 +157,11 @@ public class MenuTests : GameTest
 		Assert.False(Logged("ShowInterstitial"));
 		Engine.Run(0.2f);
 		Assert.True(Logged("ShowInterstitial"));
-		Assert.False(Logged("'Store'"));
+		Assert.False(menu.LoadingObjects.activeSelf);
 		Engine.Run(0.5f);
-		Assert.True(Logged("'Store'") && menu.LoadingObjects.activeSelf);
+		Assert.True(menu.LoadingObjects.activeSelf);
+		Engine.Run(0.2f);
+		Assert.Equal("Store", Application.loadedLevelName);
 	}
 
 	[Fact]
