@@ -5,9 +5,9 @@ using UnityEngine.UI;
 /// <summary>Small helpers the scene builders make their objects with; the art is blank.</summary>
 public static class Build
 {
-	public static GameObject Obj(string name, GameObject parent = null, bool active = true)
+	public static GameObject Obj(string name, GameObject parent = null, bool active = true, bool rect = false)
 	{
-		var g = new GameObject(name);
+		var g = rect ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
 		if (parent != null) g.transform.SetParent(parent.transform);
 		g.SetActive(active);
 		return g;
@@ -28,6 +28,15 @@ public static class Build
 		var i = Obj(name, parent).AddComponent<Image>();
 		i.fillAmount = fill;
 		return i;
+	}
+
+	/// <summary>An Animation whose default clip is the named one.</summary>
+	public static Animation Anim(GameObject g, string clip)
+	{
+		var a = g.AddComponent<Animation>();
+		a.clip = new AnimationClip { name = clip };
+		a.AddClip(a.clip, clip);
+		return a;
 	}
 
 	public static AudioClip Clip(string name) => new AudioClip(name, 0.5f);

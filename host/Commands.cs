@@ -20,6 +20,38 @@ public static class Commands
 			Console.WriteLine("no method " + method + " on " + obj);
 	}
 
+	/// <summary>A touch that begins, moves half the screen in the direction over four frames, and ends.</summary>
+	public static void Swipe(string direction)
+	{
+		var d = direction == "left" ? new Vector2(-1, 0) : direction == "right" ? new Vector2(1, 0) : direction == "up" ? new Vector2(0, 1) : new Vector2(0, -1);
+		var step = new Vector2(d.x * Screen.width / 8f, d.y * Screen.height / 8f);
+		var at = new Vector2(Screen.width / 2f - 2 * step.x, Screen.height / 2f - 2 * step.y);
+		TouchFrame(at, new Vector2(0, 0), TouchPhase.Began);
+		for (int i = 0; i < 4; i++)
+		{
+			at = new Vector2(at.x + step.x, at.y + step.y);
+			TouchFrame(at, step, TouchPhase.Moved);
+		}
+		TouchFrame(at, new Vector2(0, 0), TouchPhase.Ended);
+		Input.touches = new Touch[0];
+	}
+
+	/// <summary>A touch held still at a screen point for the given seconds.</summary>
+	public static void Hold(float x, float y, float seconds)
+	{
+		var at = new Vector2(x, y);
+		TouchFrame(at, new Vector2(0, 0), TouchPhase.Began);
+		for (int n = (int)Math.Round(seconds / Engine.FrameSeconds); n > 2; n--) TouchFrame(at, new Vector2(0, 0), TouchPhase.Stationary);
+		TouchFrame(at, new Vector2(0, 0), TouchPhase.Ended);
+		Input.touches = new Touch[0];
+	}
+
+	static void TouchFrame(Vector2 at, Vector2 delta, TouchPhase phase)
+	{
+		Input.touches = new[] { new Touch { position = at, deltaPosition = delta, phase = phase } };
+		Engine.Step();
+	}
+
 	public static void Broadcast(string method, object arg)
 	{
 		foreach (var mb in Engine.Live().SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList())
@@ -43,7 +75,10 @@ public static class Commands
 		Console.WriteLine(new string(' ', depth * 2) + g.name +
 			(text != null ? " \"" + text.text + "\"" : "") +
 			(image != null && image.fillAmount < 1 ? " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture) : "") +
-			(audio != null && audio.isPlaying ? " plays " + audio.clip?.name : ""));
+			(audio != null && audio.isPlaying ? " plays " + audio.clip?.name : "") +
+			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
+			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +
+			(g.transform.localScale != Vector3.one ? " scale " + g.transform.localScale.x.ToString("0.00", CultureInfo.InvariantCulture) : ""));
 		foreach (Transform child in g.transform) Show(child.gameObject, depth + 1);
 	}
 }

@@ -12,6 +12,10 @@ public static partial class Scenes
 		Engine.RegisterScene("Splash", Splash);
 		Engine.RegisterScene("Menu", Menu);
 		Engine.RegisterScene("Store", Store);
+		Engine.RegisterScene("ModeSelection", ModeSelection);
+		Engine.RegisterScene("LevelSelection", LevelSelection);
+		Engine.RegisterScene("InAppShop", InAppShop);
+		Engine.RegisterScene("TutorialSlideshow", TutorialSlideshow);
 	}
 
 	/// <summary>The splash: a loading animation while loading2 loads the menu; MenuLoaderAfterSplash stands behind it.</summary>

@@ -63,7 +63,7 @@ public static partial class Scenes
 		foreach (var wheel in Objs(racer, true, "FrontWheel", "BackWheel"))
 		{
 			wheel.AddComponent<WheelRotatorShop>().TyreSpeed = 5;
-			wheel.AddComponent<Animation>().AddClip(new AnimationClip { name = "TyreRotAnim" }, "TyreRotAnim");
+			Anim(wheel, "TyreRotAnim");
 		}
 		return racer;
 	}

@@ -66,7 +66,7 @@ public class InAppSceneManager : MonoBehaviour {
 
 
 	public void LoadShopScene() {
-		LoadLevelAsyn("Shop");
+		LoadLevelAsyn("Store");
 	}
 
 	public void onBackPresed() {
@@ -83,11 +83,11 @@ public class InAppSceneManager : MonoBehaviour {
 	}
 	
 	public void LoadLevelSelectionScene() {
-		LoadLevelAsyn("LevelSelectionScene");
+		LoadLevelAsyn("LevelSelection");
 	}
 
 	public void LoadMenuScene() {
-		LoadLevelAsyn("DummyMenu");
+		LoadLevelAsyn("Menu");
 	}
 	
 

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Tutorial slideshow: three images at 4-second intervals, then Scene1 loads at 12 seconds.
+/// Tutorial slideshow: three images at 4-second intervals, then Level1 loads at 12 seconds.
 /// </summary>
 public class TutMang : MonoBehaviour {
 	public GameObject Img2;
@@ -56,7 +56,7 @@ public class TutMang : MonoBehaviour {
 		}
 	}
 	void LoadScene1() {
-		LoadLevelAsyn ("Scene1");
+		LoadLevelAsyn ("Level1");
 	}
 	void LoadLevelAsyn(string name)
 	{

@@ -52,7 +52,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public Vector2 position;
+		public Vector2 position, deltaPosition;
 		public TouchPhase phase;
 		public int fingerId;
 	}

@@ -141,9 +141,10 @@ namespace UnityEngine
 				return;
 			}
 			var g = o as GameObject ?? ((Component)o).go;
-			foreach (var x in g.Tree().ToList())
+			var tree = g.Tree().ToList();
+			foreach (var mb in tree.SelectMany(x => x.components.OfType<MonoBehaviour>()).ToList()) Teardown(mb);
+			foreach (var x in tree)
 			{
-				foreach (var mb in x.components.OfType<MonoBehaviour>().ToList()) Teardown(mb);
 				foreach (var comp in x.components) comp.destroyed = true;
 				x.destroyed = true;
 				objects.Remove(x);

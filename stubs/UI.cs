@@ -1,5 +1,20 @@
 // Stand-in for Unity's UI (UnityEngine.UI): the widgets keep their values so the scripts and the host
 // can read them back; nothing is drawn.
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+
+namespace UnityEngine.Events
+{
+	public class UnityEvent<T>
+	{
+		readonly List<Action<T>> listeners = new List<Action<T>>();
+
+		public void AddListener(Action<T> listener) => listeners.Add(listener);
+		public void Invoke(T value) => listeners.ForEach(l => l(value));
+	}
+}
+
 namespace UnityEngine.UI
 {
 	public class Text : MonoBehaviour
@@ -25,8 +40,25 @@ namespace UnityEngine.UI
 	public class ScrollRect : MonoBehaviour
 	{
 		public RectTransform content;
+		public Scrollbar horizontalScrollbar;
 		public Vector2 velocity;
 		public float horizontalNormalizedPosition;
+		public readonly UnityEvent<Vector2> onValueChanged = new UnityEvent<Vector2>();
+
+		// A moving touch drags the content along; otherwise the content follows its scrollbar, as
+		// Unity links the two.
+		void Update()
+		{
+			float position = horizontalNormalizedPosition;
+			foreach (var t in Input.touches)
+				if (t.phase == TouchPhase.Moved) position -= t.deltaPosition.x / Screen.width;
+			if (Input.touchCount == 0 && horizontalScrollbar != null) position = horizontalScrollbar.value;
+			position = Mathf.Clamp01(position);
+			if (position == horizontalNormalizedPosition) return;
+			horizontalNormalizedPosition = position;
+			if (horizontalScrollbar != null) horizontalScrollbar.value = position;
+			onValueChanged.Invoke(new Vector2(position, 0));
+		}
 	}
 }
 

@@ -170,9 +170,10 @@ public class MenuTests : GameTest
 		var menu = OpenMenu();
 		menu.Next();
 		Engine.Run(0.4f);
-		Assert.False(Logged("'LevelSelection'"));
-		Engine.Run(0.2f);
-		Assert.True(Logged("'LevelSelection'"));
+		Assert.False(menu.LoadingObjects.activeSelf);
+		Engine.Run(0.3f);
+		Assert.Equal("LevelSelection", Application.loadedLevelName);
+		menu = OpenMenu();
 		menu.LoadMenu();
 		Engine.Step();
 		Engine.Step();

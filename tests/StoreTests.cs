@@ -154,11 +154,13 @@ public class StoreTests : GameTest
 		var store = OpenStore();
 		store.Next();
 		Engine.Run(0.4f);
-		Assert.False(Logged("'LevelSelection'"));
+		Assert.False(store.LoadingObjects.activeSelf);
+		Engine.Run(0.3f);
+		Assert.Equal("LevelSelection", Application.loadedLevelName);
+		OpenStore().LoadModeSelectionScene();
 		Engine.Run(0.2f);
-		Assert.True(Logged("'LevelSelection'"));
-		store.LoadModeSelectionScene();
-		Assert.True(Logged("'ModeSelection'") && store.LoadingObjects.activeSelf);
+		Assert.Equal("ModeSelection", Application.loadedLevelName);
+		store = OpenStore();
 		store.ShowRewardedVideoObjects();
 		Key(KeyCode.Escape);
 		Engine.Run(0.3f);
@@ -173,7 +175,7 @@ public class StoreTests : GameTest
 		Engine.Run(0.2f);
 		Script<StoreManager>().LoadStore();
 		Engine.Run(0.2f);
-		Assert.Equal(3, Engine.Logs.Count(l => l == "[scene] Store"));
+		Assert.Equal(5, Engine.Logs.Count(l => l == "[scene] Store"));
 	}
 
 	[Fact]
