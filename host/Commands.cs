@@ -64,6 +64,7 @@ public static class Commands
 		var roots = obj == null ? Engine.Roots() : Engine.Live().Where(g => g.name == obj);
 		Console.WriteLine("scene " + Application.loadedLevelName);
 		foreach (var g in roots.ToList()) Show(g, 1);
+		foreach (var label in Engine.Labels) Console.WriteLine("  label \"" + label + "\"");
 	}
 
 	static void Show(GameObject g, int depth)

@@ -32,7 +32,6 @@ namespace UnityEngine
 		/// <summary>The GUI labels of the last frame.</summary>
 		public static readonly List<string> Labels = new List<string>();
 		public static TextWriter Output = TextWriter.Null;
-		public static event Action<string> SceneLoaded;
 
 		class Invocation
 		{
@@ -353,7 +352,6 @@ namespace UnityEngine
 			foreach (var g in objects.Skip(first).Where(g => g.activeInHierarchy).ToList())
 				foreach (var mb in g.components.OfType<MonoBehaviour>().ToList())
 					if (!mb.destroyed) Wake(mb);
-			SceneLoaded?.Invoke(name);
 		}
 
 		// ---------- the frame ----------
