@@ -40,7 +40,6 @@ namespace UnityEngine
 		public void Stop() => playing = null;
 
 		public bool IsPlaying(string name) => playing == name && Time.time - startedAt < clips[name].length;
-		public bool isPlaying => playing != null && IsPlaying(playing);
 	}
 
 	public class AnimationState

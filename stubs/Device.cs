@@ -17,11 +17,9 @@ namespace UnityEngine
 		public static float GetFloat(string key, float fallback = 0) => values.TryGetValue(key, out var v) && v is float f ? f : fallback;
 		public static string GetString(string key, string fallback = "") => values.TryGetValue(key, out var v) && v is string s ? s : fallback;
 		public static void SetInt(string key, int value) => values[key] = value;
-		public static void SetFloat(string key, float value) => values[key] = value;
 		public static void SetString(string key, string value) => values[key] = value;
 		public static bool HasKey(string key) => values.ContainsKey(key);
 		public static void DeleteKey(string key) => values.Remove(key);
-		public static void DeleteAll() => values.Clear();
 
 		public static IEnumerable<string> Lines() =>
 			values.Select(p => (p.Value is int ? "int" : p.Value is float ? "float" : "string") + "\t" + p.Key + "\t" +
@@ -54,10 +52,9 @@ namespace UnityEngine
 	{
 		public Vector2 position, deltaPosition;
 		public TouchPhase phase;
-		public int fingerId;
 	}
 
-	public enum KeyCode { None, Escape, Space, Return, LeftArrow, RightArrow, UpArrow, DownArrow, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
+	public enum KeyCode { None, Escape, P }
 
 	public static class Input
 	{

@@ -182,7 +182,7 @@ namespace UnityEngine
 
 		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<object, object> map)
 		{
-			var g = new GameObject(parent == null ? source.name + "(Clone)" : source.name) { tag = source.tag, layer = source.layer };
+			var g = new GameObject(parent == null ? source.name + "(Clone)" : source.name) { tag = source.tag };
 			g.activeField = source.activeField;
 			map[source] = g;
 			map[source.transform] = g.transform;
@@ -257,9 +257,6 @@ namespace UnityEngine
 
 		internal static void CancelInvoke(MonoBehaviour mb, string method) =>
 			invokes.RemoveAll(i => i.target == mb && (method == null || i.method == method));
-
-		internal static bool IsInvoking(MonoBehaviour mb, string method) =>
-			invokes.Any(i => i.target == mb && (method == null || i.method == method));
 
 		// ---------- coroutines ----------
 
@@ -341,7 +338,7 @@ namespace UnityEngine
 		{
 			pendingScene = null;
 			loads.Clear();
-			foreach (var g in Roots().Where(g => !g.keptOnLoad).ToList()) DestroyNow(g);
+			foreach (var g in Roots().ToList()) DestroyNow(g);
 			doomed.RemoveAll(d => d.obj.destroyed);
 			LoadedScene = name;
 			int first = objects.Count;

@@ -29,16 +29,10 @@ namespace UnityEngine
 		public static void Destroy(Object o) => Destroy(o, 0);
 		public static void Destroy(Object o, float t) => Engine.Destroy(o, t);
 		public static void DestroyImmediate(Object o) => Engine.DestroyNow(o);
-		public static void DontDestroyOnLoad(Object o)
-		{
-			var go = o as GameObject ?? (o as Component)?.gameObject;
-			if (go != null) go.transform.root.gameObject.keptOnLoad = true;
-		}
 
 		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null, null);
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Clone(original, position, rotation);
 
-		public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
 		public static T[] FindObjectsOfType<T>() where T : Object =>
 			Engine.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>().Concat(g is T t ? new[] { t } : new T[0])).ToArray();
 	}
@@ -46,9 +40,8 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeField = true, keptOnLoad, inScene;
+		internal bool activeField = true, inScene;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] types)
@@ -94,9 +87,7 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find(string name) => Engine.Live().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-		public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+		public static GameObject FindGameObjectWithTag(string tag) => Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
 
 		public void SendMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
 			Send(new[] { this }, method, value, options);
@@ -210,12 +201,10 @@ namespace UnityEngine
 		public void InvokeRepeating(string method, float time, float repeatRate) => Engine.AddInvoke(this, method, time, repeatRate);
 		public void CancelInvoke() => Engine.CancelInvoke(this, null);
 		public void CancelInvoke(string method) => Engine.CancelInvoke(this, method);
-		public bool IsInvoking(string method) => Engine.IsInvoking(this, method);
 
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
 		public Coroutine StartCoroutine(string method) =>
 			Engine.StartCoroutine(this, (IEnumerator)Engine.Method(GetType(), method, 0).Invoke(this, null), method);
-		public void StopCoroutine(string method) => Engine.StopCoroutines(this, method);
 		public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
 
 		public static void print(object message) => Debug.Log(message);

@@ -7,8 +7,6 @@ namespace UnityEngine
 {
 	public class Collider : Behaviour
 	{
-		public bool isTrigger;
-
 		internal virtual bool Hit(Vector3 origin, Vector3 direction, float distance, out float at)
 		{
 			at = 0;

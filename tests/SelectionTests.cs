@@ -16,7 +16,7 @@ public class ModeSelectionTests : GameTest
 	public void EndlessAnimationPlaysUntilTheTutorialIsPlayedAndLevelSelectionWaitsForIt()
 	{
 		var modes = Open();
-		Assert.True(modes.endless.isPlaying);
+		Assert.True(modes.endless.IsPlaying("EndlessButtonAnim"));
 		Assert.True(Logged("ShowBannerAtTop"));
 		modes.LoadLevelSelection();
 		Assert.True(modes.alert_dialogue.activeSelf);
@@ -27,7 +27,7 @@ public class ModeSelectionTests : GameTest
 		PlayerPrefs.SetInt("tutorial", 4);
 		PlayerPrefs.SetInt("gameToMenu_admob", 1);
 		modes = Open();
-		Assert.False(modes.endless.isPlaying);
+		Assert.False(modes.endless.IsPlaying("EndlessButtonAnim"));
 		modes.LoadLevelSelection();
 		Engine.Step();
 		Engine.Step();
