@@ -119,7 +119,7 @@ namespace UnityEngine
 					else
 					{
 						if (mb.enabled && mb.awoken) Call(mb, "OnDisable");
-						StopCoroutines(mb, null);
+						StopCoroutines(mb);
 					}
 				}
 		}
@@ -156,7 +156,7 @@ namespace UnityEngine
 			if (mb.awoken && mb.enabled && mb.go.activeInHierarchy) Call(mb, "OnDisable");
 			if (mb.awoken) Call(mb, "OnDestroy");
 			invokes.RemoveAll(i => i.target == mb);
-			StopCoroutines(mb, null);
+			StopCoroutines(mb);
 		}
 
 		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
@@ -195,7 +195,6 @@ namespace UnityEngine
 				var n = (Component)Activator.CreateInstance(c.GetType(), true);
 				foreach (var f in Fields(c.GetType())) f.SetValue(n, f.GetValue(c));
 				n.go = g;
-				n.destroyed = false;
 				if (n is MonoBehaviour mb) { mb.awoken = false; mb.started = false; }
 				g.components.Add(n);
 				map[c] = n;
@@ -234,7 +233,7 @@ namespace UnityEngine
 			try
 			{
 				var result = m.Invoke(mb, args);
-				if (result is IEnumerator e) StartCoroutine(mb, e, name);
+				if (result is IEnumerator e) StartCoroutine(mb, e);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -260,18 +259,18 @@ namespace UnityEngine
 
 		// ---------- coroutines ----------
 
-		internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine, string method)
+		internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
 		{
-			var co = new Coroutine { owner = mb, method = method };
+			var co = new Coroutine { owner = mb };
 			co.stack.Push(routine);
 			coroutines.Add(co);
 			Advance(co);
 			return co;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour mb, string method)
+		internal static void StopCoroutines(MonoBehaviour mb)
 		{
-			foreach (var co in coroutines.Where(c => c.owner == mb && (method == null || c.method == method)))
+			foreach (var co in coroutines.Where(c => c.owner == mb))
 				co.done = true;
 		}
 

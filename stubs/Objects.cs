@@ -202,10 +202,10 @@ namespace UnityEngine
 		public void CancelInvoke() => Engine.CancelInvoke(this, null);
 		public void CancelInvoke(string method) => Engine.CancelInvoke(this, method);
 
-		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
+		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 		public Coroutine StartCoroutine(string method) =>
-			Engine.StartCoroutine(this, (IEnumerator)Engine.Method(GetType(), method, 0).Invoke(this, null), method);
-		public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
+			Engine.StartCoroutine(this, (IEnumerator)Engine.Method(GetType(), method, 0).Invoke(this, null));
+		public void StopAllCoroutines() => Engine.StopCoroutines(this);
 
 		public static void print(object message) => Debug.Log(message);
 	}
@@ -215,7 +215,6 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
-		internal string method;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal object waitFor;
 		internal double resumeAt;
