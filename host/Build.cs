@@ -30,13 +30,19 @@ public static class Build
 		return i;
 	}
 
-	/// <summary>An Animation whose default clip is the named one.</summary>
-	public static Animation Anim(GameObject g, string clip)
+	/// <summary>An Animation whose default clip is the named one; more clips join it with AddClip.</summary>
+	public static Animation Anim(GameObject g, string clip, float length = 1, bool loop = false)
 	{
 		var a = g.AddComponent<Animation>();
-		a.clip = new AnimationClip { name = clip };
-		a.AddClip(a.clip, clip);
+		a.clip = AddClip(a, clip, length, loop);
 		return a;
+	}
+
+	public static AnimationClip AddClip(Animation a, string clip, float length = 1, bool loop = false, System.Action<GameObject, float> curve = null)
+	{
+		var c = new AnimationClip { name = clip, length = length, wrapMode = loop ? WrapMode.Loop : WrapMode.Once, curve = curve };
+		a.AddClip(c, clip);
+		return c;
 	}
 
 	public static AudioClip Clip(string name) => new AudioClip(name, 0.5f);

@@ -20,11 +20,11 @@ public static class Commands
 			Console.WriteLine("no method " + method + " on " + obj);
 	}
 
-	/// <summary>A touch that begins, moves half the screen in the direction over four frames, and ends.</summary>
-	public static void Swipe(string direction)
+	/// <summary>A touch that begins, moves a part of the screen (half by default) in the direction over four frames, and ends.</summary>
+	public static void Swipe(string direction, float length = 0.5f)
 	{
 		var d = direction == "left" ? new Vector2(-1, 0) : direction == "right" ? new Vector2(1, 0) : direction == "up" ? new Vector2(0, 1) : new Vector2(0, -1);
-		var step = new Vector2(d.x * Screen.width / 8f, d.y * Screen.height / 8f);
+		var step = new Vector2(d.x * Screen.width * length / 4f, d.y * Screen.height * length / 4f);
 		var at = new Vector2(Screen.width / 2f - 2 * step.x, Screen.height / 2f - 2 * step.y);
 		TouchFrame(at, new Vector2(0, 0), TouchPhase.Began);
 		for (int i = 0; i < 4; i++)
@@ -62,8 +62,13 @@ public static class Commands
 	public static void Show(string obj)
 	{
 		var roots = obj == null ? Engine.Roots() : Engine.Live().Where(g => g.name == obj);
-		Console.WriteLine("scene " + Application.loadedLevelName);
-		foreach (var g in roots.ToList()) Show(g, 1);
+		Console.WriteLine("scene " + Application.loadedLevelName + ", time scale " + Num(Time.timeScale));
+		foreach (var g in roots.ToList())
+		{
+			if (obj != null) Console.WriteLine("  " + g.name + " at " + Num(g.transform.position.x) + " " + Num(g.transform.position.y) + " " + Num(g.transform.position.z) +
+				", turned " + Num(g.transform.eulerAngles.x) + " " + Num(g.transform.eulerAngles.y) + " " + Num(g.transform.eulerAngles.z));
+			Show(g, 1);
+		}
 		foreach (var label in Engine.Labels) Console.WriteLine("  label \"" + label + "\"");
 	}
 
@@ -73,13 +78,20 @@ public static class Commands
 		var text = g.GetComponent<Text>();
 		var image = g.GetComponent<Image>();
 		var audio = g.GetComponent<AudioSource>();
+		var scroll = g.GetComponent<ScrollRect>();
 		Console.WriteLine(new string(' ', depth * 2) + g.name +
 			(text != null ? " \"" + text.text + "\"" : "") +
 			(image != null && image.fillAmount < 1 ? " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(audio != null && audio.isPlaying ? " plays " + audio.clip?.name : "") +
+			(g.GetComponent<Animation>()?.Playing is string clip ? " clip " + clip : "") +
+			(g.GetComponent<Button>() is Button button && !button.enabled ? " button off" : "") +
+			(image != null && !image.enabled ? " image off" : "") +
+			(scroll != null && scroll.velocity.x != 0 ? " velocity " + Num(scroll.velocity.x) + " position " + Num(scroll.horizontalNormalizedPosition) : "") +
 			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +
 			(g.transform.localScale != Vector3.one ? " scale " + g.transform.localScale.x.ToString("0.00", CultureInfo.InvariantCulture) : ""));
 		foreach (Transform child in g.transform) Show(child.gameObject, depth + 1);
 	}
+
+	static string Num(float v) => v.ToString("0.##", CultureInfo.InvariantCulture);
 }

@@ -21,7 +21,7 @@ while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 		{
 			case "wait": Engine.Run(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
 			case "key": Input.Press(Enum.Parse<KeyCode>(w[1], true)); Engine.Step(); break;
-			case "swipe": Commands.Swipe(w[1]); break;
+			case "swipe": Commands.Swipe(w[1], w.Length > 2 ? float.Parse(w[2], CultureInfo.InvariantCulture) : 0.5f); break;
 			case "touch": Commands.Hold(float.Parse(w[1], CultureInfo.InvariantCulture), float.Parse(w[2], CultureInfo.InvariantCulture), w.Length > 3 ? float.Parse(w[3], CultureInfo.InvariantCulture) : Engine.FrameSeconds * 2); break;
 			case "send": Commands.Send(w[1], w[2], w.Length > 3 ? Commands.Arg(w[3]) : null); break;
 			case "load": Engine.Open(w[1]); break;
@@ -33,7 +33,7 @@ while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 			default: Console.WriteLine("unknown command: " + w[0]); break;
 		}
 	}
-	catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+	catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is InvalidCastException)
 	{
 		Console.WriteLine("bad command: " + line);
 	}

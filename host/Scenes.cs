@@ -10,6 +10,7 @@ public static partial class Scenes
 	public static void Register()
 	{
 		Engine.RegisterScene("Splash", Splash);
+		Engine.RegisterScene("Loading", Loading);
 		Engine.RegisterScene("Menu", Menu);
 		Engine.RegisterScene("Store", Store);
 		Engine.RegisterScene("ModeSelection", ModeSelection);
@@ -18,18 +19,24 @@ public static partial class Scenes
 		Engine.RegisterScene("TutorialSlideshow", TutorialSlideshow);
 	}
 
-	/// <summary>The splash: a loading animation while loading2 loads the menu; MenuLoaderAfterSplash stands behind it.</summary>
+	/// <summary>The splash: a loading animation until MenuLoaderAfterSplash opens the loading screen.</summary>
 	static void Splash()
 	{
 		Camera();
 		var splash = Obj("Splash");
 		var loader = splash.AddComponent<MenuLoaderAfterSplash>();
-		loader.SceneName = "Menu";
+		loader.SceneName = "Loading";
 		loader.LoadingDelay = 4;
 		var animation = Obj("LoadingAnimation", splash).AddComponent<loading_animation>();
 		animation.loading_imgs = Objs(animation.gameObject, false, "loading_img1", "loading_img2", "loading_img3", "loading_img4",
 			"loading_img5", "loading_img6", "loading_img7", "loading_img8", "loading_img9");
-		var screen = Obj("LoadingScreen", splash).AddComponent<loading2>();
+	}
+
+	/// <summary>The loading screen: loading2 shows its bars and fill while it loads the menu.</summary>
+	static void Loading()
+	{
+		Camera();
+		var screen = Obj("LoadingScreen").AddComponent<loading2>();
 		screen.levelName = "Menu";
 		screen.Bars = Obj("Bars", screen.gameObject, false);
 		screen.LoadingImage = Image("LoadingImage", screen.Bars, 0);

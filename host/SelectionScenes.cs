@@ -9,7 +9,7 @@ public static partial class Scenes
 		Camera();
 		var canvas = Obj("Canvas");
 		var ms = Obj("ModeSelectionManager").AddComponent<ModeSelectionManager>();
-		ms.endless = Anim(Obj("EndlessButton", canvas), "EndlessButtonAnim");
+		ms.endless = Anim(Obj("EndlessButton", canvas), "EndlessButtonAnim", 1, true);
 		Obj("TutorialButton", canvas);
 		Obj("LevelSelectionButton", canvas);
 		ms.alert_dialogue = Obj("AlertDialogue", canvas, false);

@@ -1,22 +1,26 @@
 // Stand-in for Unity's Animation and Animator: clips by name that play for their length in scaled
-// time (a clip without a length lasts 1 s); nothing moves.
+// time (a clip without a length lasts 1 s), once or looping; a clip may carry one curve that the
+// scene's builder gives it (a local position or a fill), run over its length. Nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
+	public enum WrapMode { Once, Loop }
+
 	public class AnimationClip : Object
 	{
 		public float length = 1;
+		public WrapMode wrapMode;
+		/// <summary>The one curve a builder may give a clip: sets the animated object at a point 0..1 of the clip.</summary>
+		public System.Action<GameObject, float> curve;
 	}
 
 	public class Animation : Behaviour
 	{
 		readonly Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
+		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public AnimationClip clip;
 		string playing;
-		float startedAt;
-
-		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
 		public void AddClip(AnimationClip c, string name)
 		{
@@ -28,18 +32,33 @@ namespace UnityEngine
 
 		public bool Play() => clip != null && Play(clip.name);
 
+		/// <summary>Plays the clip from its start, unless it is already playing.</summary>
 		public bool Play(string name)
 		{
 			if (!clips.ContainsKey(name)) return false;
+			if (!IsPlaying(name)) states[name].time = 0;
 			playing = name;
-			startedAt = Time.time;
 			return true;
 		}
 
 		public void CrossFade(string name, float fadeLength) => Play(name);
 		public void Stop() => playing = null;
 
-		public bool IsPlaying(string name) => playing == name && Time.time - startedAt < clips[name].length;
+		public bool IsPlaying(string name) => playing == name && (clips[name].wrapMode == WrapMode.Loop || states[name].time >= 0 && states[name].time <= clips[name].length);
+
+		/// <summary>The clip playing now, for the host's show.</summary>
+		public string Playing => playing != null && IsPlaying(playing) ? playing : null;
+
+		/// <summary>Runs the playing clip on by the frame's scaled time, and its curve.</summary>
+		internal void Sample()
+		{
+			if (playing == null || !IsPlaying(playing)) return;
+			var s = states[playing];
+			var c = clips[playing];
+			s.time += Time.deltaTime * s.speed;
+			float t = c.wrapMode == WrapMode.Loop ? (s.time % c.length + c.length) % c.length : Mathf.Clamp01(s.time / c.length) * c.length;
+			c.curve?.Invoke(gameObject, t / c.length);
+		}
 	}
 
 	public class AnimationState

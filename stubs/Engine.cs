@@ -379,6 +379,9 @@ namespace UnityEngine
 				if (!co.done && Ready(co)) Advance(co);
 			coroutines.RemoveAll(c => c.done);
 
+			foreach (var a in Live().SelectMany(g => g.components.OfType<Animation>()).ToList())
+				if (a.enabled && a.go.activeInHierarchy) a.Sample();
+
 			foreach (var name in new[] { "LateUpdate", "OnGUI" })
 				foreach (var mb in live)
 					if (mb.started && Runs(mb)) Call(mb, name);

@@ -46,13 +46,19 @@ namespace UnityEngine.UI
 		public readonly UnityEvent<Vector2> onValueChanged = new UnityEvent<Vector2>();
 
 		// A moving touch drags the content along; otherwise the content follows its scrollbar, as
-		// Unity links the two.
+		// Unity links the two. A fling (velocity) carries it on, slowing as Unity's inertia does.
 		void Update()
 		{
 			float position = horizontalNormalizedPosition;
 			foreach (var t in Input.touches)
 				if (t.phase == TouchPhase.Moved) position -= t.deltaPosition.x / Screen.width;
 			if (Input.touchCount == 0 && horizontalScrollbar != null) position = horizontalScrollbar.value;
+			if (velocity.x != 0)
+			{
+				position -= velocity.x * Time.deltaTime / Screen.width;
+				float keep = (float)Math.Pow(0.135, Time.deltaTime);
+				velocity = Math.Abs(velocity.x) < 1 ? new Vector2(0, 0) : new Vector2(velocity.x * keep, velocity.y * keep);
+			}
 			position = Mathf.Clamp01(position);
 			if (position == horizontalNormalizedPosition) return;
 			horizontalNormalizedPosition = position;

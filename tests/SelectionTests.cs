@@ -161,6 +161,7 @@ public class LevelSelectionTests : GameTest
 		var locks = levels.ScrollView.content.GetComponentsInChildren<LevelButtonLockUIManager>(true);
 		Assert.Equal(new[] { true, false, true, true }, locks.Select(l => l.LockObject.activeSelf));
 		var bar = levels.SM.SB;
+		Engine.Run(4);
 		bar.value = 0.3f;
 		Engine.Run(2);
 		Assert.Equal(0.25f, bar.value, 2);
@@ -187,7 +188,8 @@ public class InAppAndTutorialTests : GameTest
 		var shop = Script<InAppSceneManager>();
 		Assert.False(shop.ContinueButton.activeSelf);
 		Assert.True(Logged("ShowBannerAtTop"));
-		Assert.Equal(-3000, Script<InappSceneFirstTimeAnim>().PanelRect.velocity.x);
+		var list = Script<InappSceneFirstTimeAnim>().PanelRect;
+		Assert.True(list.velocity.x < -2000 && list.horizontalNormalizedPosition > 0);
 		Key(KeyCode.Escape);
 		Engine.Step();
 		Assert.Equal("30%", shop.LoadingText.text);

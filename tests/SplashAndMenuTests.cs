@@ -6,16 +6,19 @@ using Xunit;
 public class SplashTests : GameTest
 {
 	[Fact]
-	public void SplashLoadsTheMenuAfterItsDelayWhileTheLoadingImagesShowOneAtATime()
+	public void SplashShowsTheLoadingImagesThenTheLoadingScreenLoadsTheMenu()
 	{
 		Engine.Open("Splash");
-		Object.Destroy(Script<loading2>().gameObject);
-		var images = Script<loading_animation>().loading_imgs;
 		Engine.Run(0.3f);
-		Assert.Single(images, i => i.activeSelf);
-		Engine.Run(Script<MenuLoaderAfterSplash>().LoadingDelay - 0.4f);
+		Assert.Single(Script<loading_animation>().loading_imgs, i => i.activeSelf);
+		Engine.Run(3.5f);
 		Assert.Equal("Splash", Application.loadedLevelName);
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
+		Assert.Equal("Loading", Application.loadedLevelName);
+		var screen = Script<loading2>();
+		Engine.Run(2.1f);
+		Assert.True(screen.Bars.activeSelf);
+		Engine.Run(1.2f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
@@ -23,7 +26,7 @@ public class SplashTests : GameTest
 	public void LoadingScreenShowsBarsThenFillsWithTheLoadsProgress()
 	{
 		PlayerPrefs.SetInt("gameToMenu_admob", 1);
-		Engine.Open("Splash");
+		Engine.Open("Loading");
 		var screen = Script<loading2>();
 		Engine.Run(screen.Delay - 1.1f);
 		Assert.False(screen.Bars.activeSelf);
@@ -31,7 +34,7 @@ public class SplashTests : GameTest
 		Engine.Run(0.2f);
 		Assert.True(screen.Bars.activeSelf);
 		Engine.Run(1f);
-		Assert.Equal("Splash", Application.loadedLevelName);
+		Assert.Equal("Loading", Application.loadedLevelName);
 		float fill = screen.LoadingImage.fillAmount;
 		Engine.Step();
 		Assert.True(fill > 0 && screen.LoadingImage.fillAmount > fill);
@@ -43,7 +46,7 @@ public class SplashTests : GameTest
 	public void LoadingScreenLoadsAfterOneSecondWhenAdsAreOff()
 	{
 		PlayerPrefs.SetInt("CAN_SHOW_ADS", 1);
-		Engine.Open("Splash");
+		Engine.Open("Loading");
 		Engine.Run(1.3f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
