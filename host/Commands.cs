@@ -63,7 +63,7 @@ public static class Commands
 	{
 		var roots = obj == null ? Engine.Roots() : Engine.Live().Where(g => g.name == obj);
 		Console.WriteLine("scene " + Application.loadedLevelName + ", time scale " + Num(Time.timeScale));
-		foreach (var g in roots.ToList())
+		foreach (var g in roots.Where(g => g.activeSelf).ToList())
 		{
 			if (obj != null) Console.WriteLine("  " + g.name + " at " + Num(g.transform.position.x) + " " + Num(g.transform.position.y) + " " + Num(g.transform.position.z) +
 				", turned " + Num(g.transform.eulerAngles.x) + " " + Num(g.transform.eulerAngles.y) + " " + Num(g.transform.eulerAngles.z));
@@ -72,14 +72,25 @@ public static class Commands
 		foreach (var label in Engine.Labels) Console.WriteLine("  label \"" + label + "\"");
 	}
 
-	static void Show(GameObject g, int depth)
+	static void Show(GameObject g, int depth, int times = 1)
 	{
-		if (!g.activeSelf) return;
+		Console.WriteLine(new string(' ', depth * 2) + Line(g) + (times > 1 ? " x" + times : ""));
+		var shown = g.transform.Cast<Transform>().Select(c => c.gameObject).Where(c => c.activeSelf).ToList();
+		for (int i = 0, n; i < shown.Count; i += n)
+		{
+			// Leaves that show alike, such as a path's waypoints, take one line.
+			for (n = 1; i + n < shown.Count && shown[i + n].transform.childCount == 0 && shown[i].transform.childCount == 0 && Line(shown[i + n]) == Line(shown[i]); n++) { }
+			Show(shown[i], depth + 1, n);
+		}
+	}
+
+	static string Line(GameObject g)
+	{
 		var text = g.GetComponent<Text>();
 		var image = g.GetComponent<Image>();
 		var audio = g.GetComponent<AudioSource>();
 		var scroll = g.GetComponent<ScrollRect>();
-		Console.WriteLine(new string(' ', depth * 2) + g.name +
+		return g.name +
 			(text != null ? " \"" + text.text + "\"" : "") +
 			(image != null && image.fillAmount < 1 ? " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(audio != null && audio.isPlaying ? " plays " + audio.clip?.name : "") +
@@ -89,8 +100,7 @@ public static class Commands
 			(scroll != null && scroll.velocity.x != 0 ? " velocity " + Num(scroll.velocity.x) + " position " + Num(scroll.horizontalNormalizedPosition) : "") +
 			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +
-			(g.transform.localScale != Vector3.one ? " scale " + g.transform.localScale.x.ToString("0.00", CultureInfo.InvariantCulture) : ""));
-		foreach (Transform child in g.transform) Show(child.gameObject, depth + 1);
+			(g.transform.localScale != Vector3.one ? " scale " + g.transform.localScale.x.ToString("0.00", CultureInfo.InvariantCulture) : "");
 	}
 
 	static string Num(float v) => v.ToString("0.##", CultureInfo.InvariantCulture);

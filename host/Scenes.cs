@@ -17,6 +17,7 @@ public static partial class Scenes
 		Engine.RegisterScene("LevelSelection", LevelSelection);
 		Engine.RegisterScene("InAppShop", InAppShop);
 		Engine.RegisterScene("TutorialSlideshow", TutorialSlideshow);
+		Engine.RegisterScene("Level1", Level1);
 	}
 
 	/// <summary>The splash: a loading animation until MenuLoaderAfterSplash opens the loading screen.</summary>

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class LaneChangeAnimSpeedManager : MonoBehaviour {
 	
-	public LapCountManager LCM;
+	public LapCountManagerCS LCM;
 	
 	// Use this for initialization
 	void Start () {
@@ -19,31 +19,31 @@ public class LaneChangeAnimSpeedManager : MonoBehaviour {
 		// Lap 1 and laps past 8 leave the speed as it was.
 		if (LCM.CurrentLap == 2)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 2.40f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 2.40f;
 		}
 		else if(LCM.CurrentLap == 3)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 2.5f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 2.5f;
 		}
 		else if(LCM.CurrentLap == 4)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 2.6f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 2.6f;
 		}
 		else if(LCM.CurrentLap == 5)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 2.7f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 2.7f;
 		}
 		else if(LCM.CurrentLap == 6)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 2.8f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 2.8f;
 		}		
 		else if(LCM.CurrentLap == 7)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 2.9f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 2.9f;
 		}
 		else if(LCM.CurrentLap == 8)
 		{	
-			gameObject.GetComponent<LaneChanger>().LaneChangingSpeed = 3.0f;
+			gameObject.GetComponent<LaneChangerCS>().LaneChangingSpeed = 3.0f;
 		}
 		
 	}

@@ -5,7 +5,7 @@ public class PlayerCarSpeedManager : MonoBehaviour
 {
     public hoMove CarScript;
     float temp;
-    public LapCountManager LCM;
+    public LapCountManagerCS LCM;
     /// <summary>
     /// Each flag makes its lap's raise happen once, though Update sees that lap on many frames.
     /// </summary>
@@ -123,7 +123,7 @@ public class PlayerCarSpeedManager : MonoBehaviour
                 temp -= 0.5f;
             }
         }
-        else if (!LCM.LevelCompleted && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0 && PlayerPrefs.GetInt("IS_PAUSED", 0) == 0)
+        else if (!LapCountManagerCS.isLevelComplete && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0 && PlayerPrefs.GetInt("IS_PAUSED", 0) == 0)
         {//if level not completed, fuel not ended and game not paused 
             //increase or decrease the speed based on if near a juncture
 
@@ -185,7 +185,7 @@ public class PlayerCarSpeedManager : MonoBehaviour
             //change speeds based on point scenarios
             CarScript.ChangeSpeed(temp);
         }
-        else if (LCM.LevelCompleted && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0)
+        else if (LapCountManagerCS.isLevelComplete && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0)
         {//if level completed stop the car
             CarScript.ChangeSpeed(temp);
             // Same stop ramp as a crash or empty fuel, but only when fuel has not ended, so the

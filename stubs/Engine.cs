@@ -391,7 +391,7 @@ namespace UnityEngine
 
 			foreach (var l in loads.ToList())
 			{
-				l.op.progress = Math.Min(0.9f, l.op.progress + 0.3f);
+				l.op.progress = Math.Min(0.9f, l.op.progress + 0.1f);
 				if (l.op.progress >= 0.9f && l.op.ready++ > 0) { pendingScene = l.scene; l.op.progress = 1; l.op.isDone = true; break; }
 			}
 			if (pendingScene != null) LoadNow(pendingScene);

@@ -24,7 +24,8 @@ namespace UnityEngine.UI
 
 	public class Image : MonoBehaviour
 	{
-		public float fillAmount = 1;
+		float fill = 1;
+		public float fillAmount { get => fill; set => fill = Mathf.Clamp01(value); }
 	}
 }
 

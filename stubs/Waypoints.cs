@@ -1,6 +1,6 @@
 // Stand-in for the Simple Waypoint System movers hoMove and iMove: a small working replacement that
 // moves its object along a path (a Transform whose children are the waypoints) at `speed`, heading
-// for waypoint `currentPoint` and looping at the path's end.
+// for waypoint `currentPoint`, turned to face it, and looping at the path's end.
 using UnityEngine;
 
 public abstract class WaypointMover : MonoBehaviour
@@ -28,7 +28,9 @@ public abstract class WaypointMover : MonoBehaviour
 			var gap = Vector3.Distance(transform.position, target);
 			if (gap > step)
 			{
-				transform.position += (target - transform.position) * (step / gap);
+				var d = target - transform.position;
+				transform.rotation = Quaternion.Euler(0, (float)(System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI), 0);
+				transform.position += d * (step / gap);
 				return;
 			}
 			transform.position = target;

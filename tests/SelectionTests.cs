@@ -31,8 +31,8 @@ public class ModeSelectionTests : GameTest
 		modes.LoadLevelSelection();
 		Engine.Step();
 		Engine.Step();
-		Assert.Equal("30%", modes.LoadingText.text);
-		Engine.Run(0.2f);
+		Assert.Equal("10%", modes.LoadingText.text);
+		Engine.Run(0.4f);
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 		Assert.Equal(0, PlayerPrefs.GetInt("gameToMenu_admob"));
 	}
@@ -56,10 +56,10 @@ public class ModeSelectionTests : GameTest
 	{
 		Open();
 		Key(KeyCode.Escape);
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Store", Application.loadedLevelName);
 		Open().LoadMenu();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 }
@@ -106,10 +106,10 @@ public class LevelSelectionTests : GameTest
 		Assert.True(levels.Mission1ObjectiveImages.activeSelf && !levels.Mission2ObjectiveImages.activeSelf);
 		Key(KeyCode.Escape);
 		Assert.False(levels.Mission1ObjectiveImages.activeSelf || levels.ShowingObjectives);
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 		Key(KeyCode.Escape);
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("ModeSelection", Application.loadedLevelName);
 	}
 
@@ -119,18 +119,19 @@ public class LevelSelectionTests : GameTest
 		Game_Manager_CS.isNextLevel = true;
 		var levels = Open();
 		levels.onPlayButtonClicked();
-		Assert.True(Logged("'Level1'") && levels.TempLoadingBackground.activeSelf && levels.TempLoadingText.activeSelf);
-		Engine.Run(0.3f);
-		levels.LoadLevel2();
-		Engine.Run(0.3f);
-		Assert.Single(Engine.Logs, l => l.Contains("ShowInterstitial"));
-		levels.LoadLevel1();
-		levels.LoadLevel3();
-		levels.LoadTutorialLevel();
-		Assert.Equal(new[] { "Level1", "Level2", "Level1", "Level3", "Level_Tutorial" },
-			Engine.Logs.Where(l => l.StartsWith("Error: Scene")).Select(l => l.Split('\'')[1]));
+		Assert.True(levels.TempLoadingBackground.activeSelf && levels.TempLoadingText.activeSelf);
+		Engine.Run(0.4f);
+		Assert.Equal("Level1", Application.loadedLevelName);
 		Assert.Single(Engine.Logs, l => l.Contains("ShowInterstitial"));
 		Assert.False(Game_Manager_CS.isNextLevel);
+		levels = Open();
+		levels.LoadLevel2();
+		levels.LoadLevel3();
+		levels.LoadTutorialLevel();
+		Engine.Run(0.4f);
+		Assert.Equal(new[] { "Level2", "Level3", "Level_Tutorial" },
+			Engine.Logs.Where(l => l.StartsWith("Error: Scene")).Select(l => l.Split('\'')[1]));
+		Assert.Single(Engine.Logs, l => l.Contains("ShowInterstitial"));
 	}
 
 	[Fact]
@@ -143,13 +144,13 @@ public class LevelSelectionTests : GameTest
 		levels.PlayButtonClickSound();
 		Assert.NotNull(GameObject.Find("One shot audio"));
 		levels.LoadStore();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Store", Application.loadedLevelName);
 		Open().LoadModeSelectionScene();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("ModeSelection", Application.loadedLevelName);
 		Open().LoadMenu();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
@@ -192,8 +193,8 @@ public class InAppAndTutorialTests : GameTest
 		Assert.True(list.velocity.x < -2000 && list.horizontalNormalizedPosition > 0);
 		Key(KeyCode.Escape);
 		Engine.Step();
-		Assert.Equal("30%", shop.LoadingText.text);
-		Engine.Run(0.2f);
+		Assert.Equal("10%", shop.LoadingText.text);
+		Engine.Run(0.4f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Assert.Equal(0, PlayerPrefs.GetInt("From_Menu", 1));
 	}
@@ -205,11 +206,11 @@ public class InAppAndTutorialTests : GameTest
 		Engine.Step();
 		Assert.True(Script<InAppSceneManager>().ContinueButton.activeSelf);
 		Script<InAppSceneManager>().onBackPresed();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Store", Application.loadedLevelName);
 		Engine.Open("InAppShop");
 		Script<InAppSceneManager>().LoadLevelSelectionScene();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 	}
 
@@ -245,8 +246,9 @@ public class InAppAndTutorialTests : GameTest
 		Assert.True(tut.Img3.activeSelf && !tut.Img2.activeSelf);
 		Engine.Run(4);
 		Assert.True(tut.Img4.activeSelf && !tut.Img3.activeSelf);
-		Assert.False(Logged("'Level1'"));
-		Engine.Run(4);
-		Assert.True(Logged("'Level1'") && tut.LoadingObjects.activeSelf);
+		Assert.Equal("TutorialSlideshow", Application.loadedLevelName);
+		Engine.Run(4.4f);
+		Assert.True(tut.LoadingObjects.activeSelf);
+		Assert.Equal("Level1", Application.loadedLevelName);
 	}
 }

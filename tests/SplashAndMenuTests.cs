@@ -18,7 +18,7 @@ public class SplashTests : GameTest
 		var screen = Script<loading2>();
 		Engine.Run(2.1f);
 		Assert.True(screen.Bars.activeSelf);
-		Engine.Run(1.2f);
+		Engine.Run(1.4f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
@@ -38,7 +38,7 @@ public class SplashTests : GameTest
 		float fill = screen.LoadingImage.fillAmount;
 		Engine.Step();
 		Assert.True(fill > 0 && screen.LoadingImage.fillAmount > fill);
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
@@ -47,7 +47,7 @@ public class SplashTests : GameTest
 	{
 		PlayerPrefs.SetInt("CAN_SHOW_ADS", 1);
 		Engine.Open("Loading");
-		Engine.Run(1.3f);
+		Engine.Run(1.5f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 }
@@ -163,7 +163,7 @@ public class MenuTests : GameTest
 		Assert.False(menu.LoadingObjects.activeSelf);
 		Engine.Run(0.5f);
 		Assert.True(menu.LoadingObjects.activeSelf);
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("Store", Application.loadedLevelName);
 	}
 
@@ -174,14 +174,14 @@ public class MenuTests : GameTest
 		menu.Next();
 		Engine.Run(0.4f);
 		Assert.False(menu.LoadingObjects.activeSelf);
-		Engine.Run(0.3f);
+		Engine.Run(0.4f);
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 		menu = OpenMenu();
 		menu.LoadMenu();
 		Engine.Step();
 		Engine.Step();
-		Assert.Equal("30%", menu.LoadingText.text);
-		Engine.Run(0.2f);
+		Assert.Equal("10%", menu.LoadingText.text);
+		Engine.Run(0.4f);
 		Assert.NotSame(menu, Script<Game_Manager_Main_Menu_New>());
 		menu = Script<Game_Manager_Main_Menu_New>();
 		menu.shareBT();

@@ -155,26 +155,26 @@ public class StoreTests : GameTest
 		store.Next();
 		Engine.Run(0.4f);
 		Assert.False(store.LoadingObjects.activeSelf);
-		Engine.Run(0.3f);
+		Engine.Run(0.4f);
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 		OpenStore().LoadModeSelectionScene();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal("ModeSelection", Application.loadedLevelName);
 		store = OpenStore();
 		store.ShowRewardedVideoObjects();
 		Key(KeyCode.Escape);
-		Engine.Run(0.3f);
+		Engine.Run(0.4f);
 		Assert.Equal("Store", Application.loadedLevelName);
 		store.HideRewardedVideoObjects();
 		Key(KeyCode.Escape);
 		Engine.Step();
-		Assert.Equal("30%", store.LoadingText.text);
-		Engine.Run(0.2f);
+		Assert.Equal("10%", store.LoadingText.text);
+		Engine.Run(0.4f);
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Script<Game_Manager_Main_Menu_New>().LoadStore();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Script<StoreManager>().LoadStore();
-		Engine.Run(0.2f);
+		Engine.Run(0.4f);
 		Assert.Equal(5, Engine.Logs.Count(l => l == "[scene] Store"));
 	}
 
