@@ -63,7 +63,7 @@ public static class Commands
 	{
 		var roots = obj == null ? Engine.Roots() : Engine.Live().Where(g => g.name == obj);
 		Console.WriteLine("scene " + Application.loadedLevelName + ", time scale " + Num(Time.timeScale));
-		foreach (var g in roots.Where(g => g.activeSelf).ToList())
+		foreach (var g in roots.Where(g => obj == null ? g.activeSelf : g.activeInHierarchy).ToList())
 		{
 			if (obj != null) Console.WriteLine("  " + g.name + " at " + Num(g.transform.position.x) + " " + Num(g.transform.position.y) + " " + Num(g.transform.position.z) +
 				", turned " + Num(g.transform.eulerAngles.x) + " " + Num(g.transform.eulerAngles.y) + " " + Num(g.transform.eulerAngles.z));
@@ -97,6 +97,7 @@ public static class Commands
 			(g.GetComponent<Animation>()?.Playing is string clip ? " clip " + clip : "") +
 			(g.GetComponent<Button>() is Button button && !button.enabled ? " button off" : "") +
 			(image != null && !image.enabled ? " image off" : "") +
+			(image != null && image.color.a < 1 ? " alpha " + Num(image.color.a) : "") +
 			(scroll != null && scroll.velocity.x != 0 ? " velocity " + Num(scroll.velocity.x) + " position " + Num(scroll.horizontalNormalizedPosition) : "") +
 			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Pulses the image quickly while REVIVED is 1, slowly while LOW_HEALTH is 1, and otherwise shows
+/// Pulses the image quickly while REVIVED_NOW is 1, slowly while LOW_HEALTH is 1, and otherwise shows
 /// the normal color.
 /// </summary>
 public class HealthPickUpAndRiviveAnim : MonoBehaviour {
@@ -28,15 +28,15 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 		temp = MaxAlphaValue + 1;	
 		
 		// Clears both flags on Start so state from an earlier race cannot start a blink.
-		PlayerPrefs.SetInt ("REVIVED", 0);
+		PlayerPrefs.SetInt ("REVIVED_NOW", 0);
 		PlayerPrefs.SetInt ("LOW_HEALTH", 0);
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		if(PlayerPrefs.GetInt ("REVIVED",0)==0)	{   Revive = false;		}
-		else if(PlayerPrefs.GetInt ("REVIVED",0)==1){	Revive = true;		}
+		if(PlayerPrefs.GetInt ("REVIVED_NOW",0)==0)	{   Revive = false;		}
+		else if(PlayerPrefs.GetInt ("REVIVED_NOW",0)==1){	Revive = true;		}
 		
 		if(PlayerPrefs.GetInt ("LOW_HEALTH",0)==0)	{   LowHealth = false;		}
 		else if(PlayerPrefs.GetInt ("LOW_HEALTH",0)==1){	LowHealth = true;		}

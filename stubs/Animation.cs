@@ -68,8 +68,18 @@ namespace UnityEngine
 
 	public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
 
+	/// <summary>Keeps its update mode; runs the one clip a builder may give it from its start each time it comes on.</summary>
 	public class Animator : Behaviour
 	{
 		public AnimatorUpdateMode updateMode;
+		public AnimationClip clip;
+		float time = -1;
+
+		internal void Sample(bool running)
+		{
+			if (!running || clip == null) { time = -1; return; }
+			time = time < 0 ? 0 : time + (updateMode == AnimatorUpdateMode.UnscaledTime ? Engine.FrameSeconds : Time.deltaTime);
+			clip.curve?.Invoke(gameObject, Mathf.Clamp01(time / clip.length));
+		}
 	}
 }

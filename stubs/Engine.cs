@@ -63,6 +63,7 @@ namespace UnityEngine
 			Input.Clear();
 			Advertisements.Advertisement.Reset();
 			Heyzap.HZIncentivizedAd.Reset();
+			Physics.Reset();
 		}
 
 		public static void Log(string line)
@@ -80,11 +81,16 @@ namespace UnityEngine
 		}
 
 		/// <summary>An object kept out of the scene, as a prefab is: found by nothing, run by nothing.</summary>
-		public static GameObject Prefab(string name)
+		public static GameObject Prefab(string name) => Prefab(new GameObject(name));
+
+		/// <summary>Takes a built object, with its children, out of the scene to serve as a prefab.</summary>
+		public static GameObject Prefab(GameObject g)
 		{
-			var g = new GameObject(name);
-			objects.Remove(g);
-			g.inScene = false;
+			foreach (var t in g.Tree())
+			{
+				objects.Remove(t);
+				t.inScene = false;
+			}
 			return g;
 		}
 
@@ -365,8 +371,11 @@ namespace UnityEngine
 			foreach (var mb in live)
 				if (!mb.started && Runs(mb)) { mb.started = true; Call(mb, "Start"); }
 			foreach (var name in new[] { "FixedUpdate", "Update" })
+			{
 				foreach (var mb in live)
 					if (mb.started && Runs(mb)) Call(mb, name);
+				if (name == "FixedUpdate") Physics.Simulate();
+			}
 
 			foreach (var inv in invokes.ToList())
 			{
@@ -381,6 +390,8 @@ namespace UnityEngine
 
 			foreach (var a in Live().SelectMany(g => g.components.OfType<Animation>()).ToList())
 				if (a.enabled && a.go.activeInHierarchy) a.Sample();
+			foreach (var a in Live().SelectMany(g => g.components.OfType<Animator>()).ToList())
+				a.Sample(a.enabled && a.go.activeInHierarchy);
 
 			foreach (var name in new[] { "LateUpdate", "OnGUI" })
 				foreach (var mb in live)

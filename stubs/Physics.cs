@@ -1,12 +1,18 @@
 // Stand-in for Unity's plain physics (Rigidbody, BoxCollider, Collision, Physics.Raycast): colliders
-// have bounds from their center, size and transform; rigidbodies keep their settings and forces;
-// nothing falls or bounces.
+// have bounds from their center, size and transform; each FixedUpdate, overlapping colliders where
+// one has a Rigidbody get the collision (or trigger) messages; rigidbodies keep their settings and
+// forces; nothing falls or bounces.
+using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
 {
 	public class Collider : Behaviour
 	{
+		public bool isTrigger;
+
+		internal virtual (Vector3 min, Vector3 max) Bounds() => (transform.position, transform.position);
+
 		internal virtual bool Hit(Vector3 origin, Vector3 direction, float distance, out float at)
 		{
 			at = 0;
@@ -18,6 +24,16 @@ namespace UnityEngine
 	{
 		public Vector3 center;
 		public Vector3 size = Vector3.one;
+
+		// The box around the collider's eight corners, in world space.
+		internal override (Vector3 min, Vector3 max) Bounds()
+		{
+			var s = transform.localScale;
+			var corners = new[] { -1, 1 }.SelectMany(x => new[] { -1, 1 }.SelectMany(y => new[] { -1, 1 }.Select(z =>
+				transform.position + transform.rotation * new Vector3((center.x + x * size.x / 2) * s.x, (center.y + y * size.y / 2) * s.y, (center.z + z * size.z / 2) * s.z)))).ToList();
+			return (new Vector3(corners.Min(c => c.x), corners.Min(c => c.y), corners.Min(c => c.z)),
+				new Vector3(corners.Max(c => c.x), corners.Max(c => c.y), corners.Max(c => c.z)));
+		}
 
 		// The box in the collider's own space, the ray brought into it (the slab test).
 		internal override bool Hit(Vector3 origin, Vector3 direction, float distance, out float at)
@@ -49,10 +65,13 @@ namespace UnityEngine
 		}
 	}
 
+	public enum RigidbodyConstraints { None, FreezePosition, FreezeRotation }
+
 	public class Rigidbody : Component
 	{
 		public bool detectCollisions = true;
-		public bool isKinematic;
+		public bool isKinematic, useGravity = true;
+		public RigidbodyConstraints constraints;
 		public Vector3 force, torque;
 
 		public void AddForce(Vector3 f) => force += f;
@@ -80,6 +99,50 @@ namespace UnityEngine
 
 	public static class Physics
 	{
+		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+		/// <summary>One physics step: Enter, Stay and Exit for each pair of overlapping colliders with a Rigidbody.</summary>
+		internal static void Simulate()
+		{
+			var all = Object.FindObjectsOfType<Collider>().Where(c => c.enabled).ToList();
+			var bounds = all.Select(c => c.Bounds()).ToList();
+			var bodies = all.Select(c => c.GetComponentInParent<Rigidbody>()).ToList();
+			var now = new HashSet<(Collider, Collider)>();
+			for (int i = 0; i < all.Count; i++)
+				for (int j = i + 1; j < all.Count; j++)
+				{
+					Rigidbody a = bodies[i], b = bodies[j];
+					if (a == null && b == null || a == b || a != null && !a.detectCollisions || b != null && !b.detectCollisions) continue;
+					var (p, q) = (bounds[i], bounds[j]);
+					if (p.min.x <= q.max.x && q.min.x <= p.max.x && p.min.y <= q.max.y && q.min.y <= p.max.y && p.min.z <= q.max.z && q.min.z <= p.max.z)
+						now.Add((all[i], all[j]));
+				}
+			foreach (var pair in now) Send(pair, touching.Contains(pair) ? "Stay" : "Enter");
+			foreach (var pair in touching.Where(t => !now.Contains(t) && t.Item1 != null && t.Item2 != null && t.Item1.gameObject.activeInHierarchy && t.Item2.gameObject.activeInHierarchy).ToList())
+				Send(pair, "Exit");
+			touching = now;
+		}
+
+		internal static void Reset() => touching.Clear();
+
+		static void Send((Collider a, Collider b) pair, string phase)
+		{
+			bool trigger = pair.a.isTrigger || pair.b.isTrigger;
+			Deliver(pair.a, pair.b, phase, trigger);
+			Deliver(pair.b, pair.a, phase, trigger);
+		}
+
+		// To the collider's object and, when its Rigidbody sits on a parent, to that one too.
+		static void Deliver(Collider self, Collider other, string phase, bool trigger)
+		{
+			if (self == null || other == null) return;
+			object arg = trigger ? other : new Collision { collider = other, contacts = new[] { new ContactPoint { point = other.transform.position, normal = Vector3.up } } };
+			var body = self.GetComponentInParent<Rigidbody>();
+			foreach (var g in new[] { self.gameObject, body?.gameObject }.Where(g => g != null).Distinct())
+				foreach (var mb in g.GetComponents<MonoBehaviour>())
+					Engine.Call(mb, (trigger ? "OnTrigger" : "OnCollision") + phase, arg, true);
+		}
+
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
 		{
 			hit = default;

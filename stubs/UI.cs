@@ -26,6 +26,7 @@ namespace UnityEngine.UI
 	{
 		float fill = 1;
 		public float fillAmount { get => fill; set => fill = Mathf.Clamp01(value); }
+		public Color color = new Color(1, 1, 1);
 	}
 }
 

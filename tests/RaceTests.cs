@@ -1,14 +1,18 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 public class RaceTests : GameTest
 {
+	/// <summary>Level1 without its hurdles, barrels, rival and packs, so the race core runs undisturbed.</summary>
 	static Game_Manager_CS Open()
 	{
 		PlayerPrefs.SetInt("tutorial", 4);
 		Engine.Open("Level1");
 		Engine.Step();
+		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Hurdle") || g.name == "BarrelSpawner" || g.name == "Rival" || g.tag.EndsWith("PickUp")).ToList())
+			Object.DestroyImmediate(g);
 		return Script<Game_Manager_CS>();
 	}
 
@@ -142,12 +146,12 @@ public class RaceTests : GameTest
 		Assert.Equal("1/2", lap.LApTExt.text);
 		Engine.Run(10f);
 		Assert.Equal(1, lap.CurrentLap);
-		while (lap.CurrentLap < 2) Engine.Step();
+		for (int n = 0; n < 3000 && lap.CurrentLap < 2; n++) Engine.Step();
 		Engine.Step();
 		Assert.Equal("2/2", lap.LApTExt.text);
 		Assert.Equal(1, PlayerPrefs.GetInt("FINAL_LAP"));
 		Assert.Equal(2.4f, Script<LaneChangerCS>().LaneChangingSpeed);
-		while (PlayerPrefs.GetInt("RACE_COMPLETED") == 0) Engine.Step();
+		for (int n = 0; n < 3000 && PlayerPrefs.GetInt("RACE_COMPLETED") == 0; n++) Engine.Step();
 		Assert.True(LapCountManagerCS.isLevelComplete && lap.FireWorks.activeSelf);
 		Engine.Run(4.9f);
 		Assert.False(gm.LevelCompleteObjects.activeSelf);
