@@ -181,9 +181,12 @@ public class HitsAndPickupsTests : GameTest
 		Ahead(120);
 		RunUntil(() => gm.Revive_Screen);
 		Engine.Step();
+		revive.OnReviveButtonClicked();
 		Script<videoReward>().ShowAd();
-		Assert.True(gm.Revive_Screen);
-		revive.grant_revive();
+		Assert.True(gm.Revive_Screen && Logged("showRewarded_UnityElseApplovin"));
+		UnityEngine.Advertisements.Advertisement.MakeReadyForTest();
+		Script<videoReward>().ShowAd();
+		UnityEngine.Advertisements.Advertisement.EndForTest(UnityEngine.Advertisements.ShowResult.Finished);
 		Assert.Equal(1, hits.HealthBarImg.fillAmount);
 		Assert.Equal(4.7f, hits.transform.localPosition.x, 3);
 		Assert.Equal("No Reason", PlayerPrefs.GetString("LEVEL_FAILED_REASON"));
