@@ -98,6 +98,7 @@ public static class Commands
 			(g.GetComponent<Button>() is Button button && !button.enabled ? " button off" : "") +
 			(image != null && !image.enabled ? " image off" : "") +
 			(image != null && image.color.a < 1 ? " alpha " + Num(image.color.a) : "") +
+			(g.GetComponent<Renderer>() is Renderer r ? (r.enabled ? "" : " hidden") + (r.material != null ? " paint " + r.material.name : "") : "") +
 			(scroll != null && scroll.velocity.x != 0 ? " velocity " + Num(scroll.velocity.x) + " position " + Num(scroll.horizontalNormalizedPosition) : "") +
 			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +

@@ -12,6 +12,8 @@ public static partial class Scenes
 	static void Level1()
 	{
 		var (gm, lap) = Race(2);
+		HorseRivals(gm, lap);
+		Traffic(gm, 1, 3);
 		var path = gm.hoMove_Obj.path;
 		var pickups = Obj("PickUps").AddComponent<PickUpsManagerLevel1>();
 		pickups.PathParent = path.gameObject;
@@ -52,7 +54,7 @@ public static partial class Scenes
 	/// line, the race panels, hits, health and the revive panel, linked as the inspector links them.
 	/// Each level builds on it.
 	/// </summary>
-	static (Game_Manager_CS, LapCountManagerCS) Race(int finalLap)
+	static (Game_Manager_CS, LapCountManagerCS) Race(int finalLap, bool knockOut = false)
 	{
 		var path = Track();
 		var canvas = Obj("Canvas");
@@ -73,6 +75,8 @@ public static partial class Scenes
 		gm.opponent_horses = new AudioSource[0];
 		gm.dust_Enemy = new GameObject[0];
 
+		// The knockout line's Start writes its reason before the player's writes "No Reason".
+		if (knockOut) Eliminator(gm);
 		var player = Obj("Player");
 		var speeds = player.AddComponent<PlayerCarSpeedManager>();
 		var ai = player.AddComponent<PlayerCarAI_CS>();
@@ -219,14 +223,14 @@ public static partial class Scenes
 		slows.SlowMotionInappButton = Obj("SlowInappButton", slows.gameObject);
 		slows.NormalColor = slows.FaintColor = slows.AcquiredColor = new Color(1, 1, 1);
 
-		// The revive panel; its ring empties over 15 s of real time, then the level fails.
+		// The revive panel; its ring empties over 25 s of real time, then the level fails.
 		var revive = gm.ReviveObjects;
 		var cancel = revive.AddComponent<ReviveCancelManagerCS>();
 		cancel.GMCS = gm;
 		cancel.CDCS = hits;
 		cancel.MyImage = Image("ReviveRing", revive);
 		cancel.MyAnimator = cancel.MyImage.gameObject.AddComponent<Animator>();
-		cancel.MyAnimator.clip = new AnimationClip { name = "ReviveRing", length = 15, curve = (g, t) => g.GetComponent<UnityEngine.UI.Image>().fillAmount = 1 - t };
+		cancel.MyAnimator.clip = new AnimationClip { name = "ReviveRing", length = 25, curve = (g, t) => g.GetComponent<UnityEngine.UI.Image>().fillAmount = 1 - t };
 		revive.AddComponent<videoReward>();
 		var aim = revive.AddComponent<ReviveObjectsAimController>();
 		aim.DiamondAnimation = Obj("DiamondButton", revive).AddComponent<Animator>();
@@ -301,14 +305,15 @@ public static partial class Scenes
 	}
 
 	/// <summary>
-	/// The loop every race runs: waypoint 0, where the lap line stands, at the origin; 40 points up a
-	/// 300 straight along +Z, a half turn of radius 30, 40 back down along -Z, and a half turn home.
+	/// The loop every race runs: waypoint 0, where the lap line stands, at the origin; 41 points (or
+	/// more) up a 300 straight along +Z, a half turn of radius 30 in 10, as many back down along -Z,
+	/// and a half turn home: 102 waypoints, so the rivals' point 100 is on it.
 	/// </summary>
-	static Transform Track()
+	static Transform Track(string name = "Path", int straight = 41)
 	{
-		var path = Obj("Path").transform;
+		var path = Obj(name).transform;
 		const float length = 300, radius = 30;
-		const int straight = 40, turn = 10;
+		const int turn = 10;
 		for (int i = 0; i < straight; i++) Obj("Waypoint", path.gameObject).transform.position = new Vector3(0, 0, length * i / straight);
 		for (int i = 0; i < turn; i++) Obj("Waypoint", path.gameObject).transform.position = new Vector3(radius - radius * (float)Math.Cos(Math.PI * i / turn), 0, length + radius * (float)Math.Sin(Math.PI * i / turn));
 		for (int i = 0; i < straight; i++) Obj("Waypoint", path.gameObject).transform.position = new Vector3(2 * radius, 0, length - length * i / straight);

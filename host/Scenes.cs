@@ -18,6 +18,11 @@ public static partial class Scenes
 		Engine.RegisterScene("InAppShop", InAppShop);
 		Engine.RegisterScene("TutorialSlideshow", TutorialSlideshow);
 		Engine.RegisterScene("Level1", Level1);
+		Engine.RegisterScene("Level2", Level2);
+		Engine.RegisterScene("Level3", Level3);
+		Engine.RegisterScene("Level4", Level4);
+		Engine.RegisterScene("Level5", Level5);
+		Engine.RegisterScene("EndlessMode", EndlessMode);
 	}
 
 	/// <summary>The splash: a loading animation until MenuLoaderAfterSplash opens the loading screen.</summary>

@@ -46,6 +46,8 @@ public class Game_Manager_CS : MonoBehaviour
     /// </summary>
     void Awake()
     {
+        // The traffic reads its lane and shift tables by one pattern, 1 to 10, picked per race.
+        PlayerPrefs.SetInt("CARS_PATTERN", Random.Range(1, 11));
         if (PlayerPrefs.HasKey("tutorial") == false)
         {
             isTutorial = true;

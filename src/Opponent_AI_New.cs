@@ -155,6 +155,22 @@ public class Opponent_AI_New : MonoBehaviour {
 	}
 	
 
+	/// <summary>
+	/// After a revive: back onto the mover, in its lane, upright, and following the mover again.
+	/// </summary>
+	void EnableFollow()
+	{
+		transform.position = Mover.transform.position;
+		
+		RepositionOpponent();
+		
+		MyInnerBody.localEulerAngles = new Vector3(0,0,0);
+		
+		gameObject.GetComponent<ObjectFollowCS> ().enabled = true;
+		
+		Delay2=false;
+	}
+	
 	public void RepositionOpponent()
 	{
 		switch(CarLane)

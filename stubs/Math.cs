@@ -14,6 +14,8 @@ namespace UnityEngine
 		public static Vector3 up => new Vector3(0, 1, 0);
 
 		public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
+		public Vector3 normalized => magnitude < 1e-5f ? new Vector3(0, 0, 0) : this / magnitude;
+		public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);

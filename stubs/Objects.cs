@@ -166,6 +166,8 @@ namespace UnityEngine
 
 		public Vector3 forward => rotation * Vector3.forward;
 		public Vector3 up => rotation * Vector3.up;
+		public Vector3 right => rotation * new Vector3(1, 0, 0);
+		public Vector3 TransformDirection(Vector3 d) => rotation * d;
 
 		public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
 		public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);

@@ -47,6 +47,8 @@ namespace UnityEngine
 			float[] half = { size.x / 2, size.y / 2, size.z / 2 };
 			float near = 0, far = distance / direction.magnitude;
 			at = 0;
+			// As Unity's: a ray that starts inside a collider does not hit it.
+			if (System.Math.Abs(os[0]) <= half[0] && System.Math.Abs(os[1]) <= half[1] && System.Math.Abs(os[2]) <= half[2]) return false;
 			for (int i = 0; i < 3; i++)
 			{
 				if (System.Math.Abs(ds[i]) < 1e-9f)
@@ -65,16 +67,18 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RigidbodyConstraints { None, FreezePosition, FreezeRotation }
+	public enum RigidbodyConstraints { None, FreezePositionY, FreezePosition, FreezeRotation, FreezeAll }
 
 	public class Rigidbody : Component
 	{
 		public bool detectCollisions = true;
 		public bool isKinematic, useGravity = true;
+		public float mass = 1;
 		public RigidbodyConstraints constraints;
 		public Vector3 force, torque;
 
 		public void AddForce(Vector3 f) => force += f;
+		public void AddForceAtPosition(Vector3 f, Vector3 position) => force += f;
 		public void AddTorque(float x, float y, float z) => torque += new Vector3(x, y, z);
 	}
 

@@ -1,6 +1,7 @@
 // Stand-in for the Simple Waypoint System movers hoMove and iMove: a small working replacement that
 // moves its object along a path (a Transform whose children are the waypoints) at `speed`, heading
-// for waypoint `currentPoint`, turned to face it, and looping at the path's end.
+// for waypoint `currentPoint`, turned to face it, passing one waypoint a frame at most, and
+// looping at the path's end.
 using UnityEngine;
 
 public abstract class WaypointMover : MonoBehaviour
@@ -12,7 +13,12 @@ public abstract class WaypointMover : MonoBehaviour
 
 	void Start() => StartMove();
 
-	public void StartMove() => moving = path != null && path.childCount > 0;
+	/// <summary>Puts the object on waypoint currentPoint and moves on from there.</summary>
+	public void StartMove()
+	{
+		moving = path != null && path.childCount > 0;
+		if (moving) transform.position = path.GetChild(currentPoint).position;
+	}
 	public void Stop() => moving = false;
 	public void Pause() => moving = false;
 	public void Resume() => StartMove();
@@ -33,9 +39,10 @@ public abstract class WaypointMover : MonoBehaviour
 				transform.position += d * (step / gap);
 				return;
 			}
+			// One waypoint a frame at most, so a script can see each point the mover heads for.
 			transform.position = target;
-			step -= gap;
 			currentPoint = (currentPoint + 1) % path.childCount;
+			return;
 		}
 	}
 }

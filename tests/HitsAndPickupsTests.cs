@@ -6,11 +6,15 @@ using Xunit;
 
 public class HitsAndPickupsTests : GameTest
 {
+	/// <summary>Level1 at 5.2 s, without its traffic and horse rivals, so only the placed obstacles are met.</summary>
 	static CollisionDetectorCS Open()
 	{
 		PlayerPrefs.SetInt("tutorial", 4);
 		PlayerPrefs.SetInt("SOUND", 1);
 		Engine.Open("Level1");
+		Engine.Step();
+		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Traffic") || g.name.StartsWith("Rival1") || g.name.StartsWith("Rival2")).ToList())
+			UnityEngine.Object.DestroyImmediate(g);
 		Engine.Run(5.2f);
 		return Script<CollisionDetectorCS>();
 	}
@@ -20,7 +24,7 @@ public class HitsAndPickupsTests : GameTest
 	{
 		var mover = Script<hoMove>();
 		mover.transform.position = new Vector3(0, 0, z);
-		mover.currentPoint = (int)(z / 7.5f) + 1;
+		mover.currentPoint = Enumerable.Range(0, 40).First(i => mover.path.GetChild(i).position.z > z);
 	}
 
 	static void RunUntil(Func<bool> done)
@@ -105,6 +109,9 @@ public class HitsAndPickupsTests : GameTest
 	{
 		PlayerPrefs.SetInt("tutorial", 4);
 		Engine.Open("Level1");
+		Engine.Step();
+		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Traffic")).ToList())
+			UnityEngine.Object.DestroyImmediate(g);
 		Engine.Run(5.1f);
 		var hits = Script<CollisionDetectorCS>();
 		var slows = Script<SlowPickupsMang>();
@@ -200,7 +207,7 @@ public class HitsAndPickupsTests : GameTest
 		hits.CarHitValue = 9;
 		Ahead(155);
 		RunUntil(() => gm.Revive_Screen);
-		Engine.Run(14.5f);
+		Engine.Run(24.5f);
 		Assert.True(gm.Revive_Screen);
 		Engine.Run(1f);
 		Assert.True(gm.Level_Failed_Screen && gm.LevelFailedObjects.activeSelf && !gm.ReviveObjects.activeSelf);

@@ -5,13 +5,13 @@ using Xunit;
 
 public class RaceTests : GameTest
 {
-	/// <summary>Level1 without its hurdles, barrels, rival and packs, so the race core runs undisturbed.</summary>
+	/// <summary>Level1 without its hurdles, barrels, traffic and packs, so the race core runs undisturbed.</summary>
 	static Game_Manager_CS Open()
 	{
 		PlayerPrefs.SetInt("tutorial", 4);
 		Engine.Open("Level1");
 		Engine.Step();
-		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Hurdle") || g.name == "BarrelSpawner" || g.name == "Rival" || g.tag.EndsWith("PickUp")).ToList())
+		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Hurdle") || g.name.StartsWith("Traffic") || g.name == "BarrelSpawner" || g.name == "Rival" || g.tag.EndsWith("PickUp")).ToList())
 			Object.DestroyImmediate(g);
 		return Script<Game_Manager_CS>();
 	}

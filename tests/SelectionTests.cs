@@ -43,7 +43,9 @@ public class ModeSelectionTests : GameTest
 		var modes = Open();
 		modes.LoadEndlessMode();
 		Assert.True(modes.TempLoadingBackground.activeSelf && modes.LoadingObjects.activeSelf);
-		Assert.True(Logged("'EndlessMode'") && PlayerPrefs.GetInt("FIRST_TIME_2") == 1);
+		Assert.Equal(1, PlayerPrefs.GetInt("FIRST_TIME_2"));
+		Engine.Run(0.4f);
+		Assert.Equal("EndlessMode", Application.loadedLevelName);
 		modes = Open();
 		modes.LoadEndlessMode();
 		Assert.False(modes.TempLoadingBackground.activeSelf);
@@ -124,13 +126,14 @@ public class LevelSelectionTests : GameTest
 		Assert.Equal("Level1", Application.loadedLevelName);
 		Assert.Single(Engine.Logs, l => l.Contains("ShowInterstitial"));
 		Assert.False(Game_Manager_CS.isNextLevel);
-		levels = Open();
-		levels.LoadLevel2();
-		levels.LoadLevel3();
-		levels.LoadTutorialLevel();
+		Open().LoadLevel2();
 		Engine.Run(0.4f);
-		Assert.Equal(new[] { "Level2", "Level3", "Level_Tutorial" },
-			Engine.Logs.Where(l => l.StartsWith("Error: Scene")).Select(l => l.Split('\'')[1]));
+		Assert.Equal("Level2", Application.loadedLevelName);
+		Open().LoadLevel3();
+		Engine.Run(0.4f);
+		Assert.Equal("Level3", Application.loadedLevelName);
+		Open().LoadTutorialLevel();
+		Assert.True(Logged("'Level_Tutorial'"));
 		Assert.Single(Engine.Logs, l => l.Contains("ShowInterstitial"));
 	}
 

@@ -1,0 +1,29 @@
+// Stand-in for Unity's renderers and materials: they keep the values scripts give them, so the
+// scripts and the host can read them back; nothing is drawn.
+namespace UnityEngine
+{
+	public class Material : Object { }
+
+	public class Renderer : Component
+	{
+		bool enabledField = true;
+		public bool enabled { get => enabledField; set => enabledField = value; }
+		public Material material;
+		Material[] slots = new Material[0];
+		/// <summary>As Unity's: reading gives a copy, writing replaces them all.</summary>
+		public Material[] materials { get => (Material[])slots.Clone(); set => slots = (Material[])value.Clone(); }
+	}
+
+	public class MeshRenderer : Renderer { }
+
+	public class SkinnedMeshRenderer : Renderer { }
+}
+
+// Stand-in for the HOTween tweening library: Opponent_AI.6.cs imports these namespaces and calls
+// nothing in them.
+namespace Holoville.HOTween { internal static class Unused { } }
+namespace Holoville.HOTween.Core { internal static class Unused { } }
+namespace Holoville.HOTween.Plugins { internal static class Unused { } }
+
+// UnityEngine.SceneManagement: OpponentSpeedChanger.cs imports it and calls nothing in it.
+namespace UnityEngine.SceneManagement { internal static class Unused { } }
