@@ -19,10 +19,8 @@ public static partial class Scenes
 		pickups.PathParent = path.gameObject;
 		pickups.PlayerhoMove = gm.hoMove_Obj;
 		pickups.LCMCS = lap;
-		pickups.FuelPackk = Pack(Engine.Prefab("FuelPack"), "FuelPickUp");
-		pickups.HealthPackk = Pack(Engine.Prefab("HealthPack"), "HealthPickUp");
-		pickups.CashPack = Pack(Engine.Prefab("CashPack"), "CashPickUp");
-		pickups.RevivePack = Pack(Engine.Prefab("RevivePack"), "RevivePickUp");
+		var packs = new Packs();
+		(pickups.FuelPackk, pickups.HealthPackk, pickups.CashPack, pickups.RevivePack) = (packs.Fuel, packs.Health, packs.Cash, packs.Revive);
 		var kinds = new[] { "FuelPickUp", "CashPickUp", "HealthPickUp", "BoostPickUp", "MotionPickUp", "RevivePickUp" };
 		for (int i = 0; i < kinds.Length; i++) Pack(Obj(kinds[i]), kinds[i]).transform.position = new Vector3(0, 1.2f, 35 + 7 * i);
 
@@ -54,9 +52,9 @@ public static partial class Scenes
 	/// line, the race panels, hits, health and the revive panel, linked as the inspector links them.
 	/// Each level builds on it.
 	/// </summary>
-	static (Game_Manager_CS, LapCountManagerCS) Race(int finalLap, bool knockOut = false)
+	static (Game_Manager_CS, LapCountManagerCS) Race(int finalLap, bool knockOut = false, int straight = 41, float length = 300)
 	{
-		var path = Track();
+		var path = Track("Path", straight, length);
 		var canvas = Obj("Canvas");
 		var gm = Obj("GameManager").AddComponent<Game_Manager_CS>();
 		gm.gameObject.AddComponent<PositionCalculator>();
@@ -306,13 +304,13 @@ public static partial class Scenes
 
 	/// <summary>
 	/// The loop every race runs: waypoint 0, where the lap line stands, at the origin; 41 points (or
-	/// more) up a 300 straight along +Z, a half turn of radius 30 in 10, as many back down along -Z,
-	/// and a half turn home: 102 waypoints, so the rivals' point 100 is on it.
+	/// more) up a 300 (or longer) straight along +Z, a half turn of radius 30 in 10, as many back down
+	/// along -Z, and a half turn home: 102 waypoints, so the rivals' point 100 is on it.
 	/// </summary>
-	static Transform Track(string name = "Path", int straight = 41)
+	static Transform Track(string name, int straight, float length)
 	{
 		var path = Obj(name).transform;
-		const float length = 300, radius = 30;
+		const float radius = 30;
 		const int turn = 10;
 		for (int i = 0; i < straight; i++) Obj("Waypoint", path.gameObject).transform.position = new Vector3(0, 0, length * i / straight);
 		for (int i = 0; i < turn; i++) Obj("Waypoint", path.gameObject).transform.position = new Vector3(radius - radius * (float)Math.Cos(Math.PI * i / turn), 0, length + radius * (float)Math.Sin(Math.PI * i / turn));

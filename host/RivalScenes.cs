@@ -9,13 +9,27 @@ public static partial class Scenes
 		var (gm, lap) = Race(4);
 		HorseRivals(gm, lap);
 		Traffic(gm, 2, 3);
+		var packs = new Packs();
+		var pickups = Obj("PickUps").AddComponent<PickUpsManagerLevel2>();
+		(pickups.PathParent, pickups.PlayerhoMove, pickups.LCMCS) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap);
+		(pickups.FuelPackk, pickups.HealthPackk, pickups.CashPack, pickups.SlowMotionPack, pickups.BoostPack, pickups.RevivePack) =
+			(packs.Fuel, packs.Health, packs.Cash, packs.Slow, packs.Boost, packs.Revive);
 	}
 
+	/// <summary>Level3: its own pickup manager and, beside it, PickUpsManager's fuel and health in the outer lanes.</summary>
 	static void Level3()
 	{
 		var (gm, lap) = Race(6);
 		HorseRivals(gm, lap);
 		Traffic(gm, 3, 3);
+		var packs = new Packs();
+		var pickups = Obj("PickUps").AddComponent<PickUpsManagerLevel3>();
+		(pickups.PathParent, pickups.PlayerhoMove, pickups.LCMCS) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap);
+		(pickups.FuelPackk, pickups.HealthPackk, pickups.CashPack, pickups.SlowMotionPack, pickups.BoostPack, pickups.RevivePack) =
+			(packs.Fuel, packs.Health, packs.Cash, packs.Slow, packs.Boost, packs.Revive);
+		var more = pickups.gameObject.AddComponent<PickUpsManager>();
+		(more.PathParent, more.PlayerHomove, more.LCM, more.FuelPackk, more.HealthPackk) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap, packs.Fuel, packs.Health);
+		Points(more);
 	}
 
 	/// <summary>The knockout: the eliminator on the lap line counts the player ("opp_p") and the rivals ("opp_e").</summary>
@@ -26,6 +40,14 @@ public static partial class Scenes
 		HorseRivals(gm, lap);
 		foreach (var horse in gm.hoMove_Obj.GetComponentsInChildren<PlayerAnimationController>(true)) horse.tag = "opp_p";
 		foreach (var rival in Engine.Live().Where(g => g.GetComponent<OppOnCrashNew>() != null)) rival.tag = "opp_e";
+		var packs = new Packs();
+		var pickups = Obj("PickUps").AddComponent<PickUpsManagerLevel4>();
+		(pickups.PathParent, pickups.PlayerhoMove, pickups.LCMCS) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap);
+		(pickups.FuelPackk, pickups.HealthPackk, pickups.CashPack, pickups.SlowMotionPack, pickups.BoostPack, pickups.RevivePack) =
+			(packs.Fuel, packs.Health, packs.Cash, packs.Slow, packs.Boost, packs.Revive);
+		var more = pickups.gameObject.AddComponent<PickUpsManager2>();
+		(more.PathParent, more.PlayerHomove, more.LCM, more.FuelPackk, more.HealthPackk) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap, packs.Fuel, packs.Health);
+		Points(more);
 	}
 
 	static void Level5()
@@ -34,9 +56,16 @@ public static partial class Scenes
 		HorseRivals(gm, lap);
 		Quad("Quad1", gm, 10, -1);
 		Quad("Quad2", gm, 14, 1);
+		var packs = new Packs();
+		var pickups = Obj("PickUps").AddComponent<PickUpsManagerL3>();
+		(pickups.PathParent, pickups.PlayerHomove, pickups.LCM, pickups.FuelPackk, pickups.HealthPackk) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap, packs.Fuel, packs.Health);
+		Points(pickups);
 	}
 
-	/// <summary>The endless race: the horse rivals and, of six car rivals, the one OpponentChooser switches on.</summary>
+	/// <summary>
+	/// The endless race: the horse rivals, of six car rivals the one OpponentChooser switches on, six
+	/// hurdles of which the pickup manager keeps one, and the timed swipe hints.
+	/// </summary>
 	static void EndlessMode()
 	{
 		var (gm, lap) = Race(100);
@@ -50,6 +79,20 @@ public static partial class Scenes
 		chooser.OpponentGroup4 = groups[3];
 		chooser.OpponentGroup5 = groups[4];
 		chooser.OpponentGroup6 = groups[5];
+
+		var packs = new Packs();
+		var pickups = Obj("PickUps").AddComponent<PickUpsAndHurdleManagerEndless>();
+		(pickups.PathParent, pickups.PlayerhoMove, pickups.LCMCS) = (gm.hoMove_Obj.path.gameObject, gm.hoMove_Obj, lap);
+		(pickups.FuelPackk, pickups.HealthPackk, pickups.CashPack, pickups.RevivePack) = (packs.Fuel, packs.Health, packs.Cash, packs.Revive);
+		var hurdles = new[] { 130, 160, 250 }.Select((z, i) => Hurdle("Hurdle" + (i + 1), gm, new Vector3(0, 0, z), 0))
+			.Concat(new[] { 250, 160, 70 }.Select((z, i) => Hurdle("Hurdle" + (i + 4), gm, new Vector3(60, 0, z), 180))).ToArray();
+		(pickups.Hurdle1, pickups.Hurdle2, pickups.Hurdle3, pickups.Hurdle4, pickups.Hurdle5, pickups.Hurdle6) = (hurdles[0], hurdles[1], hurdles[2], hurdles[3], hurdles[4], hurdles[5]);
+
+		var hints = Obj("TutorialManager").AddComponent<TutorialManager>();
+		hints.RightLeftHelpObjects = Obj("RightLeftHelp", hints.gameObject, false);
+		hints.UpHelpObjects = Obj("UpHelp", hints.gameObject, false);
+		hints.DownHelpObjects = Obj("DownHelp", hints.gameObject, false);
+		hints.SS = GameObject.Find("Swipe").GetComponent<SwipeCS>();
 	}
 
 	static void Eliminator(Game_Manager_CS gm)
@@ -130,7 +173,7 @@ public static partial class Scenes
 	/// <summary>Traffic: cars on a wider road of 140 waypoints, their lanes at x -14, 0 and 14, each with its shadow.</summary>
 	static void Traffic(Game_Manager_CS gm, int level, int cars)
 	{
-		var path = Track("TrafficPath", 60);
+		var path = Track("TrafficPath", 60, 300);
 		for (int i = 1; i <= cars; i++)
 		{
 			var root = Obj("Traffic" + i);

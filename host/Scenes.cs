@@ -23,6 +23,7 @@ public static partial class Scenes
 		Engine.RegisterScene("Level4", Level4);
 		Engine.RegisterScene("Level5", Level5);
 		Engine.RegisterScene("EndlessMode", EndlessMode);
+		Engine.RegisterScene("Level_Tutorial", Level_Tutorial);
 	}
 
 	/// <summary>The splash: a loading animation until MenuLoaderAfterSplash opens the loading screen.</summary>

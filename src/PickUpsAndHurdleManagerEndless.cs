@@ -263,19 +263,19 @@ public class PickUpsAndHurdleManagerEndless : MonoBehaviour {
 			Hurdle1.gameObject.SetActive(true);
 			break;
 		case 2:
-			Hurdle1.gameObject.SetActive(true);
+			Hurdle2.gameObject.SetActive(true);
 			break;
 		case 3:
-			Hurdle1.gameObject.SetActive(true);
+			Hurdle3.gameObject.SetActive(true);
 			break;
 		case 4:
-			Hurdle1.gameObject.SetActive(true);
+			Hurdle4.gameObject.SetActive(true);
 			break;
 		case 5:
-			Hurdle1.gameObject.SetActive(true);
+			Hurdle5.gameObject.SetActive(true);
 			break;
 		case 6:
-			Hurdle1.gameObject.SetActive(true);
+			Hurdle6.gameObject.SetActive(true);
 			break;
 		default:
 			break;

@@ -56,7 +56,7 @@ public class PickUpsManager : MonoBehaviour {
     public int Lap4_HealthPoint4 = 1000;
 
     public hoMove PlayerHomove;
-    public LapCountManager LCM;
+    public LapCountManagerCS LCM;
 
     /// <summary>
     /// One flag per lap so each lap's items are placed only once, even though CurrentLap stays the

@@ -52,7 +52,7 @@ public class PickUpsManager2 : MonoBehaviour {
     public int Lap4_HealthPoint4 = 1000;
 
     public hoMove PlayerHomove;
-    public LapCountManager LCM;
+    public LapCountManagerCS LCM;
 
     bool once1, once2, once3, once4, once5, once6;
     public GameObject FuelPackk;

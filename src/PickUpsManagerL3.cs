@@ -4,7 +4,7 @@ public class PickUpsManagerL3 : MonoBehaviour
 {
     public GameObject PathParent;
     public hoMove PlayerHomove;
-    public LapCountManager LCM;
+    public LapCountManagerCS LCM;
 
     bool once1, once2, once3, once4, once5, once6, once7, once8;
 

@@ -8,7 +8,7 @@ public class TutorialManager : MonoBehaviour {
 	public GameObject UpHelpObjects;
 	public GameObject DownHelpObjects;
 	public int CurrentHelp;
-	public Swipe SS;
+	public SwipeCS SS;
 	// Use this for initialization
 	void Start () {
 		ShowRLHelp ();

@@ -68,6 +68,7 @@ namespace UnityEngine
 			if (was != activeInHierarchy) Engine.ActiveChanged(this, !was);
 		}
 
+		public GameObject gameObject => this;
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();

@@ -49,8 +49,9 @@ public class ModeSelectionTests : GameTest
 		modes = Open();
 		modes.LoadEndlessMode();
 		Assert.False(modes.TempLoadingBackground.activeSelf);
-		modes.LoadTutorialLevel();
-		Assert.True(Logged("'Level_Tutorial'"));
+		Open().LoadTutorialLevel();
+		Engine.Run(0.4f);
+		Assert.Equal("Level_Tutorial", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -133,7 +134,8 @@ public class LevelSelectionTests : GameTest
 		Engine.Run(0.4f);
 		Assert.Equal("Level3", Application.loadedLevelName);
 		Open().LoadTutorialLevel();
-		Assert.True(Logged("'Level_Tutorial'"));
+		Engine.Run(0.4f);
+		Assert.Equal("Level_Tutorial", Application.loadedLevelName);
 		Assert.Single(Engine.Logs, l => l.Contains("ShowInterstitial"));
 	}
 
