@@ -20,14 +20,14 @@ public static class Commands
 			Console.WriteLine("no method " + method + " on " + obj);
 	}
 
-	/// <summary>A touch that begins, moves a part of the screen (half by default) in the direction over four frames, and ends.</summary>
+	/// <summary>A touch that begins, moves a part of the screen (half by default) in the direction over six frames, and ends.</summary>
 	public static void Swipe(string direction, float length = 0.5f)
 	{
 		var d = direction == "left" ? new Vector2(-1, 0) : direction == "right" ? new Vector2(1, 0) : direction == "up" ? new Vector2(0, 1) : new Vector2(0, -1);
-		var step = new Vector2(d.x * Screen.width * length / 4f, d.y * Screen.height * length / 4f);
-		var at = new Vector2(Screen.width / 2f - 2 * step.x, Screen.height / 2f - 2 * step.y);
+		var step = new Vector2(d.x * Screen.width * length / 6f, d.y * Screen.height * length / 6f);
+		var at = new Vector2(Screen.width / 2f - 3 * step.x, Screen.height / 2f - 3 * step.y);
 		TouchFrame(at, new Vector2(0, 0), TouchPhase.Began);
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < 6; i++)
 		{
 			at = new Vector2(at.x + step.x, at.y + step.y);
 			TouchFrame(at, step, TouchPhase.Moved);
@@ -93,12 +93,15 @@ public static class Commands
 		return g.name +
 			(text != null ? " \"" + text.text + "\"" : "") +
 			(image != null && image.fillAmount < 1 ? " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture) : "") +
-			(audio != null && audio.isPlaying ? " plays " + audio.clip?.name : "") +
+			(audio?.Playing is AudioClip playing ? " plays " + playing.name + (audio.mute ? " muted" : "") +
+				(audio.volume != 1 ? " volume " + Num(audio.volume) : "") + (audio.pitch != 1 ? " pitch " + Num(audio.pitch) : "") : "") +
 			(g.GetComponent<Animation>()?.Playing is string clip ? " clip " + clip : "") +
-			(g.GetComponent<Button>() is Button button && !button.enabled ? " button off" : "") +
+			(g.GetComponent<Button>() is Button button && (!button.enabled || !button.interactable) ? " button off" : "") +
 			(image != null && !image.enabled ? " image off" : "") +
+			(g.GetComponent<Camera>() is Camera c && !c.enabled ? " camera off" : "") +
 			(image != null && image.color.a < 1 ? " alpha " + Num(image.color.a) : "") +
-			(g.GetComponent<Renderer>() is Renderer r ? (r.enabled ? "" : " hidden") + (r.material != null ? " paint " + r.material.name : "") : "") +
+			(g.GetComponent<Renderer>() is Renderer r ? (r.enabled ? "" : " hidden") + (r.material != null ? " paint " + r.material.name : "") +
+				string.Concat(r.materials.Where(m => m != null && m.GetTextureOffset("_MainTex").x != 0).Select(m => " offset " + Num(m.GetTextureOffset("_MainTex").x))) : "") +
 			(scroll != null && scroll.velocity.x != 0 ? " velocity " + Num(scroll.velocity.x) + " position " + Num(scroll.horizontalNormalizedPosition) : "") +
 			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +

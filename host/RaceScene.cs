@@ -233,6 +233,7 @@ public static partial class Scenes
 		var aim = revive.AddComponent<ReviveObjectsAimController>();
 		aim.DiamondAnimation = Obj("DiamondButton", revive).AddComponent<Animator>();
 		aim.BuyButtonAnimation = Obj("BuyButton", revive).AddComponent<Animator>();
+		AroundTheRace(gm, straight);
 		return (gm, lap);
 	}
 
@@ -336,6 +337,7 @@ public static partial class Scenes
 		AddClip(clips, "Run", 1, true, ground);
 		AddClip(clips, "Jump", 0.8f, false, (g, t) => g.transform.localPosition = new Vector3(0, 2.5f * (float)Math.Sin(Math.PI * Math.Min(t / 0.9f, 1)), 0));
 		horse.tag = "Player";
+		horse.layer = 2;
 		Box(horse, new Vector3(2, 3, 4), 1.5f);
 		horse.AddComponent<AudioSource>().clip = Clip("Neigh");
 		var controller = horse.AddComponent<PlayerAnimationController>();

@@ -31,6 +31,7 @@ public static partial class Scenes
 	{
 		Camera();
 		var splash = Obj("Splash");
+		splash.AddComponent<StartAppBackPlugin>();
 		var loader = splash.AddComponent<MenuLoaderAfterSplash>();
 		loader.SceneName = "Loading";
 		loader.LoadingDelay = 4;
@@ -50,11 +51,23 @@ public static partial class Scenes
 		screen.LoadinText = Text("LoadingText", screen.Bars, "Loading...");
 	}
 
+	/// <summary>The menu: its manager and panels, the camera's sway, the music and the pause watcher.</summary>
 	static void Menu()
 	{
-		Camera();
+		var cam = Camera().gameObject;
+		Anim(cam, "cam_left_mov", 7);
+		cam.AddComponent<animate_cam>();
 		var canvas = Obj("Canvas");
-		MenuManager(canvas, Obj("MainObjects", canvas));
+		var gm = MenuManager(canvas, Obj("MainObjects", canvas));
+		Obj("GameState").AddComponent<CheckGameState>().Canvass = gm.FadeOutImageObject;
+		var sounds = Obj("SoundManager");
+		sounds.AddComponent<MyAudioSettings>();
+		var music = Obj("MenuMusic", sounds).AddComponent<AudioSource>();
+		music.clip = Clip("MenuMusic");
+		music.loop = true;
+		var play = sounds.AddComponent<PlaySound>();
+		play.awakeAudioSources = new[] { music };
+		play.buttonClickSound = Clip("ButtonClick");
 	}
 
 	/// <summary>Game_Manager_Main_Menu_New with the panels, sprites, texts and sounds it links to.</summary>

@@ -27,6 +27,7 @@ public static partial class Scenes
 		var canvas = Obj("Canvas");
 		var ls = Obj("LevelSelectionManager").AddComponent<LevelSelectionManagerNew>();
 		ls.ScrollView = Obj("ScrollView", canvas).AddComponent<ScrollRect>();
+		ls.ScrollView.gameObject.AddComponent<OnDragBegin>();
 		ls.ScrollView.content = (RectTransform)Obj("Content", ls.ScrollView.gameObject, true, true).transform;
 		for (int i = 1; i <= 5; i++)
 		{
@@ -71,7 +72,9 @@ public static partial class Scenes
 		list.AddComponent<InappSceneFirstTimeAnim>().PanelRect = list.AddComponent<ScrollRect>();
 		Obj("Hand", canvas).AddComponent<InappHandManager>();
 		var removeAds = Obj("RemoveAdsButton", canvas);
-		removeAds.AddComponent<Button>();
+		var check = removeAds.AddComponent<InteracetCheckScript>();
+		(check.buttonObj, check.button2) = (removeAds, removeAds.AddComponent<Button>());
+		Obj("InternetChecker").AddComponent<InternetChecker>();
 		removeAds.AddComponent<Image>();
 		removeAds.AddComponent<DisableInappBt>();
 		shop.LoadingObjects = Obj("LoadingObjects", canvas, false);

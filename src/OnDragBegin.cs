@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// Counts drag starts and shows the count on screen.
 /// </summary>
-public class OnDragBegin : MonoBehaviour {
+public class OnDragBegin : MonoBehaviour, IBeginDragHandler {
     public int temp;
 	// Use this for initialization
 	void Start ()

@@ -401,10 +401,12 @@ public class PlayerCarAI_CS : MonoBehaviour {
 
 	void ShowSkidMark()
 	{
+		straightSkidMarks.SetActive (true);
     }
 
 	void OffSkidMark()
 	{
+		straightSkidMarks.SetActive (false);
 	}
 
 	void offSkidFunc()

@@ -1,4 +1,4 @@
-// Stand-ins for the video-ad services: Unity Ads (UnityEngine.Advertisements) and Heyzap. No ad is
+// Stand-ins for the ad services: Unity Ads (UnityEngine.Advertisements), Heyzap and StartApp. No ad is
 // ever ready, and none finishes, unless a test's own call says so.
 using System;
 using UnityEngine;
@@ -82,5 +82,15 @@ namespace Heyzap
 			listener = null;
 			fetched = showing = false;
 		}
+	}
+}
+
+// Stand-in for the StartApp ad SDK: it has no ad, so it never takes the back press.
+namespace StartApp
+{
+	public static class StartAppWrapper
+	{
+		public static void loadAd() => Debug.Log("[startapp] load ad: no ad");
+		public static bool onBackPressed(string gameObjectName) => false;
 	}
 }

@@ -69,6 +69,7 @@ namespace UnityEngine
 		public static void Press(KeyCode key) => queued.Add(key);
 
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
+		public static bool GetKeyUp(KeyCode key) => up.Contains(key);
 		public static bool GetKeyDown(string name) => GetKeyDown(Key(name));
 
 		static KeyCode Key(string name) => System.Enum.TryParse(name, true, out KeyCode k) ? k : KeyCode.None;
@@ -112,15 +113,26 @@ namespace UnityEngine
 
 	public enum AudioRolloffMode { Logarithmic, Linear, Custom }
 
+	public static class AudioListener
+	{
+		public static float volume = 1;
+	}
+
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1, pitch = 1, spatialBlend, spread, maxDistance = 500;
 		public AudioRolloffMode rolloffMode;
+		public bool mute, loop;
 		public bool isPlaying { get; private set; }
+		/// <summary>The clip it plays now, its own or a one-shot's, for the host's show.</summary>
+		public AudioClip Playing => isPlaying ? oneShot ?? clip : null;
+		AudioClip oneShot;
 
-		public void Play() => isPlaying = true;
+		public void Play() { isPlaying = true; oneShot = null; }
 		public void Pause() => isPlaying = false;
+		public void Stop() => isPlaying = false;
+		public void PlayOneShot(AudioClip c, float volumeScale = 1) { isPlaying = true; oneShot = c; }
 
 		/// <summary>As Unity does: a temporary "One shot audio" object plays the clip at the point, then goes.</summary>
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1)

@@ -25,6 +25,7 @@ namespace UnityEngine
 		static bool building;
 
 		internal static double time;
+		static bool dragging;
 		public static int frameCount;
 		public static string LoadedScene = "";
 		public static bool QuitRequested;
@@ -64,6 +65,7 @@ namespace UnityEngine
 			Advertisements.Advertisement.Reset();
 			Heyzap.HZIncentivizedAd.Reset();
 			Physics.Reset();
+			dragging = false;
 		}
 
 		public static void Log(string line)
@@ -343,7 +345,7 @@ namespace UnityEngine
 		{
 			pendingScene = null;
 			loads.Clear();
-			foreach (var g in Roots().ToList()) DestroyNow(g);
+			foreach (var g in Roots().Where(g => !g.kept).ToList()) DestroyNow(g);
 			doomed.RemoveAll(d => d.obj.destroyed);
 			LoadedScene = name;
 			int first = objects.Count;
@@ -370,6 +372,13 @@ namespace UnityEngine
 			var live = Behaviours();
 			foreach (var mb in live)
 				if (!mb.started && Runs(mb)) { mb.started = true; Call(mb, "Start"); }
+
+			// The EventSystem: a touch that starts to move begins a drag.
+			bool moving = Input.touches.Any(t => t.phase == TouchPhase.Moved);
+			if (moving && !dragging)
+				foreach (var h in live.Where(mb => mb.started && Runs(mb)).OfType<EventSystems.IBeginDragHandler>().ToList())
+					h.OnBeginDrag(new EventSystems.PointerEventData());
+			dragging = Input.touchCount > 0 && (dragging || moving);
 			foreach (var name in new[] { "FixedUpdate", "Update" })
 			{
 				foreach (var mb in live)
@@ -439,6 +448,9 @@ namespace UnityEngine
 		public static int loadedLevel => Engine.SceneIndex(Engine.LoadedScene);
 		public static void LoadLevel(string name) => Engine.LoadScene(name);
 		public static AsyncOperation LoadLevelAsync(string name) => Engine.LoadSceneAsync(name);
+		/// <summary>This machine's stand-in phone has no network and speaks English.</summary>
+		public static NetworkReachability internetReachability => NetworkReachability.NotReachable;
+		public static SystemLanguage systemLanguage => SystemLanguage.English;
 
 		public static void Quit()
 		{
@@ -447,9 +459,14 @@ namespace UnityEngine
 		}
 	}
 
+	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+
+	public enum SystemLanguage { English }
+
 	public static class Debug
 	{
 		public static void Log(object message) => Engine.Log("" + message);
 		public static void LogError(object message) => Engine.Log("Error: " + message);
+		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 	}
 }

@@ -134,10 +134,13 @@ namespace UnityEngine
 		public float r, g, b, a;
 
 		public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
+
+		public static Color yellow => new Color(1, 0.92f, 0.016f);
 	}
 
 	public static class Mathf
 	{
+		public const float Infinity = float.PositiveInfinity;
 		public static int RoundToInt(float v) => (int)Math.Round(v, MidpointRounding.ToEven);
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);

@@ -29,6 +29,7 @@ namespace UnityEngine
 		public static void Destroy(Object o) => Destroy(o, 0);
 		public static void Destroy(Object o, float t) => Engine.Destroy(o, t);
 		public static void DestroyImmediate(Object o) => Engine.DestroyNow(o);
+		public static void DontDestroyOnLoad(Object o) => ((o as GameObject) ?? ((Component)o).gameObject).kept = true;
 
 		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null, null);
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Clone(original, position, rotation);
@@ -40,8 +41,9 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeField = true, inScene;
+		internal bool activeField = true, inScene, kept;
 		public string tag = "Untagged";
+		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] types)
@@ -169,6 +171,14 @@ namespace UnityEngine
 		public Vector3 up => rotation * Vector3.up;
 		public Vector3 right => rotation * new Vector3(1, 0, 0);
 		public Vector3 TransformDirection(Vector3 d) => rotation * d;
+		public Transform Find(string name) => children.FirstOrDefault(c => c.gameObject.name == name);
+
+		/// <summary>Turns to face the target, level (yaw and pitch).</summary>
+		public void LookAt(Transform target)
+		{
+			var d = target.position - position;
+			rotation = Quaternion.Euler(-(float)(Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * 180 / Math.PI), (float)(Math.Atan2(d.x, d.z) * 180 / Math.PI), 0);
+		}
 
 		public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
 		public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);

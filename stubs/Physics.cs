@@ -93,12 +93,14 @@ namespace UnityEngine
 	{
 		public Vector3 point;
 		public Vector3 normal;
+		public Collider thisCollider;
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider;
 		public float distance;
+		public Transform transform => collider.transform;
 	}
 
 	public static class Physics
@@ -140,18 +142,21 @@ namespace UnityEngine
 		static void Deliver(Collider self, Collider other, string phase, bool trigger)
 		{
 			if (self == null || other == null) return;
-			object arg = trigger ? other : new Collision { collider = other, contacts = new[] { new ContactPoint { point = other.transform.position, normal = Vector3.up } } };
+			object arg = trigger ? other : new Collision { collider = other, contacts = new[] { new ContactPoint { point = other.transform.position, normal = Vector3.up, thisCollider = self } } };
 			var body = self.GetComponentInParent<Rigidbody>();
 			foreach (var g in new[] { self.gameObject, body?.gameObject }.Where(g => g != null).Distinct())
 				foreach (var mb in g.GetComponents<MonoBehaviour>())
 					Engine.Call(mb, (trigger ? "OnTrigger" : "OnCollision") + phase, arg, true);
 		}
 
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) => Raycast(origin, direction, out hit, distance, ~(1 << 2));
+
+		/// <summary>The nearest collider on the ray, among the layers in the mask.</summary>
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int layerMask)
 		{
 			hit = default;
 			var best = float.MaxValue;
-			foreach (var c in Object.FindObjectsOfType<Collider>().Where(c => c.enabled))
+			foreach (var c in Object.FindObjectsOfType<Collider>().Where(c => c.enabled && (layerMask & 1 << c.gameObject.layer) != 0))
 				if (c.Hit(origin, direction, distance, out var at) && at < best)
 				{
 					best = at;

@@ -16,6 +16,7 @@ public class AdsManager
 	public void showHezap_elseAplovin() => Request("showHezap_elseAplovin");
 	public void ShowUnityAddAndHeyzapp() => Request("ShowUnityAddAndHeyzapp");
 	public void ShowUnityApplovin() => Request("ShowUnityApplovin");
+	public void ShowUnityHeyzappApplovin() => Request("ShowUnityHeyzappApplovin");
 	public void showRewarded_UnityElseApplovin() => Request("showRewarded_UnityElseApplovin");
 }
 

@@ -2,7 +2,13 @@
 // scripts and the host can read them back; nothing is drawn.
 namespace UnityEngine
 {
-	public class Material : Object { }
+	public class Material : Object
+	{
+		readonly System.Collections.Generic.Dictionary<string, Vector2> offsets = new System.Collections.Generic.Dictionary<string, Vector2>();
+
+		public void SetTextureOffset(string name, Vector2 offset) => offsets[name] = offset;
+		public Vector2 GetTextureOffset(string name) => offsets.TryGetValue(name, out var o) ? o : new Vector2(0, 0);
+	}
 
 	public class Renderer : Component
 	{
@@ -17,6 +23,13 @@ namespace UnityEngine
 	public class MeshRenderer : Renderer { }
 
 	public class SkinnedMeshRenderer : Renderer { }
+
+	public class SpriteRenderer : Renderer { }
+
+	public class TrailRenderer : Renderer
+	{
+		public float time;
+	}
 }
 
 // Stand-in for the HOTween tweening library: Opponent_AI.6.cs imports these namespaces and calls

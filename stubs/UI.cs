@@ -32,7 +32,10 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.UI
 {
-	public class Button : MonoBehaviour { }
+	public class Button : MonoBehaviour
+	{
+		public bool interactable = true;
+	}
 
 	public class Scrollbar : MonoBehaviour
 	{
@@ -82,6 +85,11 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static void Label(Rect position, string text) => Engine.Labels.Add(text);
+	}
+
+	public static class GUILayout
+	{
+		public static void Label(string text) => Engine.Labels.Add(text);
 	}
 }
 

@@ -106,7 +106,7 @@ public class RaceTests : GameTest
 		before = fuel.fillAmount;
 		Commands.Hold(700, 100, 2);
 		Assert.Equal(53, ai.MaxSpeed);
-		Assert.Equal(before - 0.015f * 5 * 2, fuel.fillAmount, 2);
+		Assert.InRange(fuel.fillAmount, before - 0.155f, before - 0.145f);
 	}
 
 	[Fact]
