@@ -58,6 +58,44 @@ public static partial class Scenes
 		}
 		gm.gameObject.AddComponent<AdsDisplll>();
 
+		// Wheels on every racer, the rivals' wheels, the dust and the speed particles.
+		foreach (var car in new[] { ai.PlayerCar1, ai.PlayerCar2, ai.PlayerCar3, ai.PlayerCar4, ai.PlayerCar5, ai.PlayerCar6 })
+			foreach (var wheel in Objs(car, true, "FrontWheel", "BackWheel"))
+				if (scene == "EndlessMode") wheel.AddComponent<player_wheel_rotator>().PlayerHomove = mover;
+				else wheel.AddComponent<PlayerWheelSpeedManager_CS>().PlayerMover = mover;
+		foreach (var body in Engine.Live().Where(g => g.GetComponent<OppOnCrashNew>() != null || g.GetComponent<OppOnCrashCS>() != null || g.GetComponent<OppQuadBikeColorManagerCS>() != null).ToList())
+			Obj("Wheel", body).AddComponent<opp_wheel_rotator>();
+		var dust = gm.dust_particles;
+		dust.AddComponent<ParticleEmitter>();
+		dust.AddComponent<ParticleSystem>();
+		dust.AddComponent<TyreDustManager>().PlayerHomove = mover;
+		dust.AddComponent<DustIntensityManager>().PlayerHomove = mover;
+		var particles = Obj("SpeedParticles", player.transform.Find("InnerCube").gameObject);
+		particles.AddComponent<ParticleEmitter>();
+		particles.AddComponent<ParticleEmissionController>().ParentMover = mover;
+		particles.AddComponent<DestryOnRaceComplete>();
+
+		// The HUD's pause button jerks a second after the play screen shows; the start cue says go.
+		var pause = Obj("PauseButton", gm.PlayScreenObjects);
+		Anim(pause, "PauseButtonJerk", 0.5f);
+		var jerk = pause.AddComponent<PlayJerkAnim>();
+		jerk.animationName = "PauseButtonJerk";
+		Obj("PauseButtonIcon", pause).AddComponent<PlayClildJerkAnim>().PJA = jerk;
+		var cue = Obj("StartCue").AddComponent<ActivateMeTimed>();
+		(cue.ObjectToActivate, cue.TimeDelay) = (Obj("GoText", cue.gameObject, false), 3.3f);
+		cue.ObjectToActivate.AddComponent<DisableMeAfterTime>();
+		var lapCue = GameObject.Find("LapLine").GetComponent<LapCountManagerCS>().LapCompleteAudio;
+		lapCue.AddComponent<DeactivateMeAfter>();
+
+		// The first-run prompts: the push hand's two frames and the banner's cheer, which clears them all.
+		var hands = gm.push_hand.AddComponent<HandimgMang>();
+		(hands.Hand1Img, hands.Hand2Img) = (Obj("Hand1", gm.push_hand), Obj("Hand2", gm.push_hand));
+		var cheer = Text("CheerText", gm.tutorial_complete).gameObject;
+		cheer.AddComponent<ShowRandomText>();
+		cheer.AddComponent<Destroy_disable>().root_ = gm.tutorial_complete.transform.parent.gameObject;
+		var list = Obj("InAppList", gm.PauseScreenObjects).AddComponent<ScrollRect>();
+		list.gameObject.AddComponent<InappGamePlayScene>().PanelRect = list;
+
 		if (scene.StartsWith("Level") && scene != "Level_Tutorial")
 		{
 			foreach (var x in new[] { -12, 12 })

@@ -99,6 +99,8 @@ public static class Commands
 			(g.GetComponent<Button>() is Button button && (!button.enabled || !button.interactable) ? " button off" : "") +
 			(image != null && !image.enabled ? " image off" : "") +
 			(g.GetComponent<Camera>() is Camera c && !c.enabled ? " camera off" : "") +
+			(g.GetComponent<ParticleEmitter>() is ParticleEmitter e ? " emission " + Num(e.maxEmission) + " velocity " + Num(e.localVelocity.z) : "") +
+			(g.GetComponent<ParticleSystem>() is ParticleSystem ps ? " size " + Num(ps.startSize) : "") +
 			(image != null && image.color.a < 1 ? " alpha " + Num(image.color.a) : "") +
 			(g.GetComponent<Renderer>() is Renderer r ? (r.enabled ? "" : " hidden") + (r.material != null ? " paint " + r.material.name : "") +
 				string.Concat(r.materials.Where(m => m != null && m.GetTextureOffset("_MainTex").x != 0).Select(m => " offset " + Num(m.GetTextureOffset("_MainTex").x))) : "") +

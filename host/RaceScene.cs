@@ -65,10 +65,11 @@ public static partial class Scenes
 		gm.ReviveObjects = Obj("ReviveObjects", canvas, false);
 		gm.LoadingObjects = Obj("LoadingObjects", canvas, false);
 		gm.LoadingText = Text("LoadingText", gm.LoadingObjects, "0%");
-		gm.swipLeftRight = Obj("SwipeLeftRightHelp", canvas, false);
-		gm.swipUp = Obj("SwipeUpHelp", canvas, false);
-		gm.push_hand = Obj("PushHand", canvas, false);
-		gm.tutorial_complete = Obj("TutorialComplete", canvas, false);
+		var prompts = Obj("FirstRunPrompts", canvas);
+		gm.swipLeftRight = Obj("SwipeLeftRightHelp", prompts, false);
+		gm.swipUp = Obj("SwipeUpHelp", prompts, false);
+		gm.push_hand = Obj("PushHand", prompts, false);
+		gm.tutorial_complete = Obj("TutorialComplete", prompts, false);
 		gm.pushAnim = Anim(Obj("PushButton", play), "PushButtonAnim", 1, true);
 		gm.opponent_horses = new AudioSource[0];
 		gm.dust_Enemy = new GameObject[0];

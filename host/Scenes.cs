@@ -68,6 +68,7 @@ public static partial class Scenes
 		var play = sounds.AddComponent<PlaySound>();
 		play.awakeAudioSources = new[] { music };
 		play.buttonClickSound = Clip("ButtonClick");
+		AroundTheMenu(gm, cam.GetComponent<Camera>());
 	}
 
 	/// <summary>Game_Manager_Main_Menu_New with the panels, sprites, texts and sounds it links to.</summary>

@@ -32,32 +32,39 @@ namespace UnityEngine
 
 		public bool Play() => clip != null && Play(clip.name);
 
-		/// <summary>Plays the clip from its start, unless it is already playing.</summary>
+		/// <summary>Plays the clip from its state's time, stopping (and so rewinding) another; a clip that ends rewinds.</summary>
 		public bool Play(string name)
 		{
 			if (!clips.ContainsKey(name)) return false;
-			if (!IsPlaying(name)) states[name].time = 0;
+			if (playing != null && playing != name) states[playing].time = 0;
 			playing = name;
 			return true;
 		}
 
-		public void CrossFade(string name, float fadeLength) => Play(name);
-		public void Stop() => playing = null;
+		public void CrossFade(string name, float fadeLength = 0.3f) => Play(name);
 
-		public bool IsPlaying(string name) => playing == name && (clips[name].wrapMode == WrapMode.Loop || states[name].time >= 0 && states[name].time <= clips[name].length);
+		public void Stop()
+		{
+			if (playing != null) states[playing].time = 0;
+			playing = null;
+		}
+
+		public bool IsPlaying(string name) => playing == name;
 
 		/// <summary>The clip playing now, for the host's show.</summary>
-		public string Playing => playing != null && IsPlaying(playing) ? playing : null;
+		public string Playing => playing;
 
 		/// <summary>Runs the playing clip on by the frame's scaled time, and its curve.</summary>
 		internal void Sample()
 		{
-			if (playing == null || !IsPlaying(playing)) return;
+			if (playing == null) return;
 			var s = states[playing];
 			var c = clips[playing];
 			s.time += Time.deltaTime * s.speed;
+			bool ended = c.wrapMode != WrapMode.Loop && (s.time > c.length || s.time < 0);
 			float t = c.wrapMode == WrapMode.Loop ? (s.time % c.length + c.length) % c.length : Mathf.Clamp01(s.time / c.length) * c.length;
 			c.curve?.Invoke(gameObject, t / c.length);
+			if (ended) Stop();
 		}
 	}
 

@@ -120,7 +120,7 @@ namespace UnityEngine
 		internal static void ActiveChanged(GameObject g, bool nowActive)
 		{
 			if (building || !g.inScene) return;
-			foreach (var o in g.Tree().Where(o => o.activeField).ToList())
+			foreach (var o in g.Tree().Where(o => o == g || o.activeField).ToList())
 				foreach (var mb in o.components.OfType<MonoBehaviour>().ToList())
 				{
 					if (nowActive) Wake(mb);

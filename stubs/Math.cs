@@ -12,6 +12,7 @@ namespace UnityEngine
 		public static Vector3 one => new Vector3(1, 1, 1);
 		public static Vector3 forward => new Vector3(0, 0, 1);
 		public static Vector3 up => new Vector3(0, 1, 0);
+		public static Vector3 right => new Vector3(1, 0, 0);
 
 		public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 		public Vector3 normalized => magnitude < 1e-5f ? new Vector3(0, 0, 0) : this / magnitude;
@@ -141,6 +142,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float Infinity = float.PositiveInfinity;
+		public static float Pow(float f, float p) => (float)Math.Pow(f, p);
 		public static int RoundToInt(float v) => (int)Math.Round(v, MidpointRounding.ToEven);
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);

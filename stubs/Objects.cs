@@ -181,6 +181,7 @@ namespace UnityEngine
 		}
 
 		public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
+		public void Rotate(Vector3 angles) => Rotate(angles.x, angles.y, angles.z);
 		public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);
 
 		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }

@@ -40,3 +40,19 @@ namespace Holoville.HOTween.Plugins { internal static class Unused { } }
 
 // UnityEngine.SceneManagement: OpponentSpeedChanger.cs imports it and calls nothing in it.
 namespace UnityEngine.SceneManagement { internal static class Unused { } }
+
+namespace UnityEngine
+{
+	/// <summary>Particles: they keep their settings; none are drawn.</summary>
+	public class ParticleSystem : Component
+	{
+		public float startSize = 1;
+	}
+
+	/// <summary>The legacy particle emitter: it keeps its velocity and emission range.</summary>
+	public class ParticleEmitter : Component
+	{
+		public Vector3 localVelocity;
+		public float minEmission, maxEmission;
+	}
+}

@@ -51,7 +51,7 @@ namespace UnityEngine.UI
 		public readonly UnityEvent<Vector2> onValueChanged = new UnityEvent<Vector2>();
 
 		// A moving touch drags the content along; otherwise the content follows its scrollbar, as
-		// Unity links the two. A fling (velocity) carries it on, slowing as Unity's inertia does.
+		// Unity links the two. A fling (velocity) carries it on, slowing as Unity's inertia does, in real time.
 		void Update()
 		{
 			float position = horizontalNormalizedPosition;
@@ -60,8 +60,8 @@ namespace UnityEngine.UI
 			if (Input.touchCount == 0 && horizontalScrollbar != null) position = horizontalScrollbar.value;
 			if (velocity.x != 0)
 			{
-				position -= velocity.x * Time.deltaTime / Screen.width;
-				float keep = (float)Math.Pow(0.135, Time.deltaTime);
+				position -= velocity.x * Engine.FrameSeconds / Screen.width;
+				float keep = (float)Math.Pow(0.135, Engine.FrameSeconds);
 				velocity = Math.Abs(velocity.x) < 1 ? new Vector2(0, 0) : new Vector2(velocity.x * keep, velocity.y * keep);
 			}
 			position = Mathf.Clamp01(position);

@@ -113,7 +113,7 @@ public class AroundTheRaceTests : GameTest
 		var sounds = Script<PlaySound>();
 		Assert.False(sounds.awakeAudioSources[0].isPlaying);
 		sounds.PlayButtonSound();
-		Assert.DoesNotContain(Engine.Live(), g => g.name == "One shot audio");
+		Assert.DoesNotContain(Engine.Live(), g => g.GetComponent<AudioSource>()?.clip == sounds.buttonClickSound);
 		PlayerPrefs.SetInt("BackgroundSound", 1);
 		PlayerPrefs.SetInt("SFX", 1);
 		Engine.Open("Menu");
@@ -121,7 +121,7 @@ public class AroundTheRaceTests : GameTest
 		sounds = Script<PlaySound>();
 		Assert.True(sounds.awakeAudioSources[0].isPlaying);
 		sounds.PlayButtonSound();
-		Assert.Contains(Engine.Live(), g => g.name == "One shot audio");
+		Assert.Contains(Engine.Live(), g => g.GetComponent<AudioSource>()?.clip == sounds.buttonClickSound);
 		sounds.PauseBgMusic();
 		Assert.False(sounds.awakeAudioSources[0].isPlaying);
 	}

@@ -139,13 +139,12 @@ public class MenuTests : GameTest
 		Assert.True(menu.sound_obj[0].activeSelf && !menu.sound_obj[1].activeSelf);
 		Assert.True(menu.music_obj[1].activeSelf && !menu.music_obj[0].activeSelf);
 		menu.PlayButtonClickSound();
-		Assert.Null(GameObject.Find("One shot audio"));
+		Assert.DoesNotContain(Engine.Live(), g => g.GetComponent<AudioSource>()?.clip == menu.ButtonClickSound);
 		menu.OnSoundButtonClick();
 		menu.OnMusicButtonClick();
 		Assert.Equal((1, 0), (PlayerPrefs.GetInt("SOUND"), PlayerPrefs.GetInt("MUSIC")));
 		menu.PlaySimpleButtonClickSound();
-		var shot = GameObject.Find("One shot audio").GetComponent<AudioSource>();
-		Assert.Same(menu.SimpleButtonClickSound, shot.clip);
+		var shot = Engine.Live().Select(g => g.GetComponent<AudioSource>()).Single(a => a != null && a.clip == menu.SimpleButtonClickSound);
 		Assert.Equal(Camera.main.transform.position, shot.transform.position);
 	}
 
