@@ -67,20 +67,21 @@ public static class Commands
 		{
 			if (obj != null) Console.WriteLine("  " + g.name + " at " + Num(g.transform.position.x) + " " + Num(g.transform.position.y) + " " + Num(g.transform.position.z) +
 				", turned " + Num(g.transform.eulerAngles.x) + " " + Num(g.transform.eulerAngles.y) + " " + Num(g.transform.eulerAngles.z));
-			Show(g, 1);
+			Show(g, Line(g), 1);
 		}
 		foreach (var label in Engine.Labels) Console.WriteLine("  label \"" + label + "\"");
 	}
 
-	static void Show(GameObject g, int depth, int times = 1)
+	static void Show(GameObject g, string line, int depth, int times = 1)
 	{
-		Console.WriteLine(new string(' ', depth * 2) + Line(g) + (times > 1 ? " x" + times : ""));
+		Console.WriteLine(new string(' ', depth * 2) + line + (times > 1 ? " x" + times : ""));
 		var shown = g.transform.Cast<Transform>().Select(c => c.gameObject).Where(c => c.activeSelf).ToList();
+		var lines = shown.Select(Line).ToList();
 		for (int i = 0, n; i < shown.Count; i += n)
 		{
 			// Leaves that show alike, such as a path's waypoints, take one line.
-			for (n = 1; i + n < shown.Count && shown[i + n].transform.childCount == 0 && shown[i].transform.childCount == 0 && Line(shown[i + n]) == Line(shown[i]); n++) { }
-			Show(shown[i], depth + 1, n);
+			for (n = 1; i + n < shown.Count && shown[i + n].transform.childCount == 0 && shown[i].transform.childCount == 0 && lines[i + n] == lines[i]; n++) { }
+			Show(shown[i], lines[i], depth + 1, n);
 		}
 	}
 

@@ -370,6 +370,11 @@ namespace UnityEngine
 			Labels.Clear();
 
 			var live = Behaviours();
+			void Message(string name)
+			{
+				foreach (var mb in live)
+					if (mb.started && Runs(mb)) Call(mb, name);
+			}
 			foreach (var mb in live)
 				if (!mb.started && Runs(mb)) { mb.started = true; Call(mb, "Start"); }
 
@@ -379,12 +384,9 @@ namespace UnityEngine
 				foreach (var h in live.Where(mb => mb.started && Runs(mb)).OfType<EventSystems.IBeginDragHandler>().ToList())
 					h.OnBeginDrag(new EventSystems.PointerEventData());
 			dragging = Input.touchCount > 0 && (dragging || moving);
-			foreach (var name in new[] { "FixedUpdate", "Update" })
-			{
-				foreach (var mb in live)
-					if (mb.started && Runs(mb)) Call(mb, name);
-				if (name == "FixedUpdate") Physics.Simulate();
-			}
+			Message("FixedUpdate");
+			Physics.Simulate();
+			Message("Update");
 
 			foreach (var inv in invokes.ToList())
 			{
@@ -397,14 +399,12 @@ namespace UnityEngine
 				if (!co.done && Ready(co)) Advance(co);
 			coroutines.RemoveAll(c => c.done);
 
-			foreach (var a in Live().SelectMany(g => g.components.OfType<Animation>()).ToList())
-				if (a.enabled && a.go.activeInHierarchy) a.Sample();
-			foreach (var a in Live().SelectMany(g => g.components.OfType<Animator>()).ToList())
-				a.Sample(a.enabled && a.go.activeInHierarchy);
+			foreach (var c in Live().SelectMany(g => g.components).ToList())
+				if (c is Animation a) { if (a.enabled && a.go.activeInHierarchy) a.Sample(); }
+				else if (c is Animator m) m.Sample(m.enabled && m.go.activeInHierarchy);
 
-			foreach (var name in new[] { "LateUpdate", "OnGUI" })
-				foreach (var mb in live)
-					if (mb.started && Runs(mb)) Call(mb, name);
+			Message("LateUpdate");
+			Message("OnGUI");
 
 			foreach (var d in doomed.ToList())
 				if (d.at <= time + 1e-6) { doomed.Remove(d); DestroyNow(d.obj); }

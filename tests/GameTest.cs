@@ -17,6 +17,12 @@ public abstract class GameTest
 
 	protected static T Script<T>() where T : MonoBehaviour => Engine.Live().Select(g => g.GetComponent<T>()).First(c => c != null);
 
+	/// <summary>Takes the scene's top-level objects that match out at once, leaving a test the parts it exercises.</summary>
+	protected static void Remove(System.Func<GameObject, bool> which)
+	{
+		foreach (var g in Engine.Roots().Where(which).ToList()) Object.DestroyImmediate(g);
+	}
+
 	protected static void Key(KeyCode key)
 	{
 		Input.Press(key);

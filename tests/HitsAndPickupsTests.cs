@@ -13,8 +13,7 @@ public class HitsAndPickupsTests : GameTest
 		PlayerPrefs.SetInt("SOUND", 1);
 		Engine.Open("Level1");
 		Engine.Step();
-		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Traffic") || g.name.StartsWith("Rival1") || g.name.StartsWith("Rival2")).ToList())
-			UnityEngine.Object.DestroyImmediate(g);
+		Remove(g => g.name.StartsWith("Traffic") || g.name.StartsWith("Rival1") || g.name.StartsWith("Rival2"));
 		Engine.Run(5.2f);
 		return Script<CollisionDetectorCS>();
 	}
@@ -110,8 +109,7 @@ public class HitsAndPickupsTests : GameTest
 		PlayerPrefs.SetInt("tutorial", 4);
 		Engine.Open("Level1");
 		Engine.Step();
-		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Traffic")).ToList())
-			UnityEngine.Object.DestroyImmediate(g);
+		Remove(g => g.name.StartsWith("Traffic"));
 		Engine.Run(5.1f);
 		var hits = Script<CollisionDetectorCS>();
 		var slows = Script<SlowPickupsMang>();

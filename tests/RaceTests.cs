@@ -11,8 +11,7 @@ public class RaceTests : GameTest
 		PlayerPrefs.SetInt("tutorial", 4);
 		Engine.Open("Level1");
 		Engine.Step();
-		foreach (var g in Engine.Roots().Where(g => g.name.StartsWith("Hurdle") || g.name.StartsWith("Traffic") || g.name == "BarrelSpawner" || g.name == "Rival" || g.tag.EndsWith("PickUp")).ToList())
-			Object.DestroyImmediate(g);
+		Remove(g => g.name.StartsWith("Hurdle") || g.name.StartsWith("Traffic") || g.name == "BarrelSpawner" || g.name == "Rival" || g.tag.EndsWith("PickUp"));
 		return Script<Game_Manager_CS>();
 	}
 
