@@ -8,7 +8,7 @@ public static class Build
 	public static GameObject Obj(string name, GameObject parent = null, bool active = true, bool rect = false)
 	{
 		var g = rect ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
-		if (parent != null) g.transform.SetParent(parent.transform);
+		if (parent != null) g.transform.SetParent(parent.transform, false);
 		g.SetActive(active);
 		return g;
 	}

@@ -105,6 +105,7 @@ public static class Commands
 			(image != null && image.color.a < 1 ? " alpha " + Num(image.color.a) : "") +
 			(g.GetComponent<Renderer>() is Renderer r ? (r.enabled ? "" : " hidden") + (r.material != null ? " paint " + r.material.name : "") +
 				string.Concat(r.materials.Where(m => m != null && m.GetTextureOffset("_MainTex").x != 0).Select(m => " offset " + Num(m.GetTextureOffset("_MainTex").x))) : "") +
+			(g.GetComponent<TrailRenderer>() is TrailRenderer trail ? " time " + Num(trail.time) : "") +
 			(scroll != null && scroll.velocity.x != 0 ? " velocity " + Num(scroll.velocity.x) + " position " + Num(scroll.horizontalNormalizedPosition) : "") +
 			(g.GetComponent<Scrollbar>() is Scrollbar bar ? " value " + bar.value.ToString("0.00", CultureInfo.InvariantCulture) : "") +
 			(g.transform is RectTransform rt ? " at " + rt.anchoredPosition.x.ToString("0", CultureInfo.InvariantCulture) : "") +

@@ -25,7 +25,7 @@ namespace UnityEngine
 		static bool building;
 
 		internal static double time;
-		static bool dragging;
+		static bool dragging, starting;
 		public static int frameCount;
 		public static string LoadedScene = "";
 		public static bool QuitRequested;
@@ -194,7 +194,7 @@ namespace UnityEngine
 			g.activeField = source.activeField;
 			map[source] = g;
 			map[source.transform] = g.transform;
-			g.transform.SetParent(parent);
+			g.transform.SetParent(parent, false);
 			g.transform.localPosition = source.transform.localPosition;
 			g.transform.localRotation = source.transform.localRotation;
 			g.transform.localScale = source.transform.localScale;
@@ -260,7 +260,7 @@ namespace UnityEngine
 		// ---------- Invoke ----------
 
 		internal static void AddInvoke(MonoBehaviour mb, string method, float delay, float repeat) =>
-			invokes.Add(new Invocation { target = mb, method = method, at = time + delay, repeat = repeat, frame = frameCount });
+			invokes.Add(new Invocation { target = mb, method = method, at = time + delay, repeat = repeat, frame = starting ? frameCount : 0 });
 
 		internal static void CancelInvoke(MonoBehaviour mb, string method) =>
 			invokes.RemoveAll(i => i.target == mb && (method == null || i.method == method));
@@ -375,15 +375,18 @@ namespace UnityEngine
 				foreach (var mb in live)
 					if (mb.started && Runs(mb)) Call(mb, name);
 			}
+			// A zero-delay Invoke made in Start waits for the next frame; one made in Update runs in this frame's pass.
+			starting = true;
 			foreach (var mb in live)
 				if (!mb.started && Runs(mb)) { mb.started = true; Call(mb, "Start"); }
+			starting = false;
 
-			// The EventSystem: a touch that starts to move begins a drag.
+			// The EventSystem: a touch that starts to move begins a drag, which lasts until the touch ends.
 			bool moving = Input.touches.Any(t => t.phase == TouchPhase.Moved);
 			if (moving && !dragging)
 				foreach (var h in live.Where(mb => mb.started && Runs(mb)).OfType<EventSystems.IBeginDragHandler>().ToList())
 					h.OnBeginDrag(new EventSystems.PointerEventData());
-			dragging = Input.touchCount > 0 && (dragging || moving);
+			dragging = Input.touches.Any(t => t.phase < TouchPhase.Ended) && (dragging || moving);
 			Message("FixedUpdate");
 			Physics.Simulate();
 			Message("Update");

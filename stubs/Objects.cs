@@ -143,11 +143,14 @@ namespace UnityEngine
 			set => SetParent(value);
 		}
 
-		public void SetParent(Transform p)
+		/// <summary>Keeps the world position and rotation, unless told to keep the local ones.</summary>
+		public void SetParent(Transform p, bool worldPositionStays = true)
 		{
+			var (at, turn) = (position, rotation);
 			parentField?.children.Remove(this);
 			parentField = p;
 			p?.children.Add(this);
+			if (worldPositionStays) (position, rotation) = (at, turn);
 		}
 
 		public Transform root => parentField == null ? this : parentField.root;

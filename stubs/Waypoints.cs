@@ -1,7 +1,7 @@
 // Stand-in for the Simple Waypoint System movers hoMove and iMove: a small working replacement that
 // moves its object along a path (a Transform whose children are the waypoints) at `speed`, heading
-// for waypoint `currentPoint`, turned to face it, passing one waypoint a frame at most, and
-// looping at the path's end.
+// for waypoint `currentPoint`, turned to face it, passing one waypoint a frame at most (the rest of
+// the step goes on towards the next), and looping at the path's end.
 using UnityEngine;
 
 public abstract class WaypointMover : MonoBehaviour
@@ -28,21 +28,22 @@ public abstract class WaypointMover : MonoBehaviour
 	{
 		if (!moving) return;
 		var step = speed * Time.deltaTime;
-		while (step > 0)
+		for (bool passed = false; step > 0; passed = true)
 		{
 			var target = path.GetChild(currentPoint).position;
 			var gap = Vector3.Distance(transform.position, target);
-			if (gap > step)
+			// One waypoint a frame at most, so a script can see each point the mover heads for;
+			// the rest of the step goes on towards the next one.
+			if (gap > step || passed)
 			{
 				var d = target - transform.position;
-				transform.rotation = Quaternion.Euler(0, (float)(System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI), 0);
-				transform.position += d * (step / gap);
+				if (gap > 0) transform.rotation = Quaternion.Euler(0, (float)(System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI), 0);
+				transform.position += gap > step ? d * (step / gap) : d;
 				return;
 			}
-			// One waypoint a frame at most, so a script can see each point the mover heads for.
 			transform.position = target;
 			currentPoint = (currentPoint + 1) % path.childCount;
-			return;
+			step -= gap;
 		}
 	}
 }

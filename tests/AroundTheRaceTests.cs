@@ -162,8 +162,9 @@ public class AroundTheRaceTests : GameTest
 		Engine.Open("LevelSelection");
 		Engine.Step();
 		Commands.Swipe("left");
+		Commands.Swipe("right");
 		Assert.True(Logged("They started dragging ScrollView"));
-		Assert.Equal(1, Script<OnDragBegin>().temp);
+		Assert.Equal(2, Script<OnDragBegin>().temp);
 		var ai = Race("EndlessMode");
 		Engine.Step();
 		Assert.Contains("Status :No Value", Engine.Labels);

@@ -172,6 +172,7 @@ public class HitsAndPickupsTests : GameTest
 		Assert.True(group == null);
 		Engine.Run(1f);
 		Assert.Equal("Barrels(Clone)", spawner.transform.GetChild(0).name);
+		Assert.Equal(spawner.transform.position, spawner.transform.GetChild(0).position);
 		Assert.Equal(3, hits.CarHitValue);
 	}
 

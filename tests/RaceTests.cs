@@ -95,7 +95,7 @@ public class RaceTests : GameTest
 		float before = fuel.fillAmount;
 		Commands.Swipe("up");
 		Engine.Step();
-		Assert.InRange(fuel.fillAmount, before - 0.11f, before - 0.1f);
+		Assert.InRange(fuel.fillAmount, before - 0.06f, before - 0.05f);
 		Assert.True(ai.PlayerCar1.transform.GetChild(0).GetComponent<Animation>().IsPlaying("Jump"));
 		before = fuel.fillAmount;
 		Commands.Swipe("up");

@@ -89,7 +89,7 @@ public class RivalTests : GameTest
 		Assert.True(rival.Mover.currentPoint >= 20 && rival.Mover.speed == 36);
 		Assert.Equal(-4.7f, body.localPosition.x, 3);
 		Assert.True(clips.IsPlaying("Idle"));
-		Engine.Run(4.2f);
+		Engine.Run(5f);
 		Assert.False(clips.IsPlaying("Idle"));
 		rival.Mover.currentPoint = 0;
 		rival.Mover.StartMove();
@@ -101,8 +101,11 @@ public class RivalTests : GameTest
 		Assert.True(clips.IsPlaying("Jump"));
 		Engine.Run(0.8f);
 		Assert.True(body.GetComponent<Rigidbody>().detectCollisions);
+		Assert.Equal(26 * 36 / 30f, rival.Mover.transform.position.z, 1);
 		var other = Obj("Rival2").GetComponent<Opponent_AI_New>();
+		other.GetComponent<ObjectFollowCS>().enabled = false;
 		other.transform.position = rival.transform.position + rival.transform.forward * 10 + new Vector3(-9.4f, 0, 0);
+		other.transform.rotation = rival.transform.rotation;
 		Engine.Step();
 		Assert.Equal(26, rival.Mover.speed);
 		rival.Mover.currentPoint = 100;
@@ -179,6 +182,8 @@ public class RivalTests : GameTest
 		trim.ChooseRandomColor();
 		Assert.NotNull(trim.GetComponent<MeshRenderer>().materials[6]);
 		RunUntil(() => Logged("Shifting Forward!"));
+		Engine.Step();
+		Assert.Single(Engine.Logs, l => l.Contains("Shifting Forward!"));
 		var player = Script<PlayerCarAI_CS>().PlayerCarMover;
 		Assert.False(quad.GetComponent<ObjectFollowCS>().enabled);
 		Assert.InRange((quad.Mover.currentPoint - player.currentPoint + 101) % 101, 38, 41);
