@@ -58,13 +58,11 @@ public static partial class Scenes
 		}
 		gm.gameObject.AddComponent<AdsDisplll>();
 
-		// Wheels on every racer, the rivals' wheels, the dust and the speed particles.
+		// Wheels on every racer, the dust and the speed particles; the rivals' builders give them their wheels.
 		foreach (var car in new[] { ai.PlayerCar1, ai.PlayerCar2, ai.PlayerCar3, ai.PlayerCar4, ai.PlayerCar5, ai.PlayerCar6 })
 			foreach (var wheel in Objs(car, true, "FrontWheel", "BackWheel"))
 				if (scene == "EndlessMode") wheel.AddComponent<player_wheel_rotator>().PlayerHomove = mover;
 				else wheel.AddComponent<PlayerWheelSpeedManager_CS>().PlayerMover = mover;
-		foreach (var body in Engine.Live().Where(g => g.GetComponent<OppOnCrashNew>() != null || g.GetComponent<OppOnCrashCS>() != null || g.GetComponent<OppQuadBikeColorManagerCS>() != null).ToList())
-			Obj("Wheel", body).AddComponent<opp_wheel_rotator>();
 		var dust = gm.dust_particles;
 		dust.AddComponent<ParticleEmitter>();
 		dust.AddComponent<ParticleSystem>();

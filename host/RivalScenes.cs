@@ -37,7 +37,8 @@ public static partial class Scenes
 	{
 		var (gm, lap) = Race(6, true);
 		lap.knock_out = true;
-		HorseRivals(gm, lap);
+		// Speeds that let a good ride come second at the first crossing after 6 s and then win.
+		HorseRivals(gm, lap, 36, 30);
 		foreach (var horse in gm.hoMove_Obj.GetComponentsInChildren<PlayerAnimationController>(true)) horse.tag = "opp_p";
 		foreach (var rival in Engine.Live().Where(g => g.GetComponent<OppOnCrashNew>() != null)) rival.tag = "opp_e";
 		var packs = new Packs();
@@ -109,12 +110,12 @@ public static partial class Scenes
 	}
 
 	/// <summary>
-	/// Two horse rivals on the player's path, from waypoint 20 in the side lanes; PositionCalculator
-	/// ranks the player among them, and the race manager starts their sounds and dust.
+	/// Two horse rivals on the player's path, from waypoint 20 in the side lanes at their speeds;
+	/// PositionCalculator ranks the player among them, and the race manager starts their sounds and dust.
 	/// </summary>
-	static void HorseRivals(Game_Manager_CS gm, LapCountManagerCS lap)
+	static void HorseRivals(Game_Manager_CS gm, LapCountManagerCS lap, float speed1 = 36, float speed2 = 40)
 	{
-		var rivals = new[] { HorseRival("Rival1", gm, -1, 36), HorseRival("Rival2", gm, 1, 40) };
+		var rivals = new[] { HorseRival("Rival1", gm, -1, speed1), HorseRival("Rival2", gm, 1, speed2) };
 		gm.HasOpponents = true;
 		gm.opponent_horses = rivals.Select(r => r.MyInnerBody.GetComponent<AudioSource>()).ToArray();
 		gm.dust_Enemy = rivals.Select(r => r.MyInnerBody.GetChild(1).gameObject).ToArray();
@@ -167,6 +168,7 @@ public static partial class Scenes
 		var crash = body.AddComponent<OppOnCrashNew>();
 		crash.ParentAI = ai;
 		crash.ParentMover = follow;
+		Obj("Wheel", body).AddComponent<opp_wheel_rotator>();
 		return ai;
 	}
 
@@ -257,6 +259,7 @@ public static partial class Scenes
 		ai.MyInnerBody = body.transform;
 		ai.raycastObject = ray;
 		root.AddComponent<ObjectFollowCS>().Object_To_Follow = mover.gameObject;
+		Obj("Wheel", body).AddComponent<opp_wheel_rotator>();
 	}
 
 	/// <summary>A car rival's group, off until OpponentChooser picks it: the car that follows its mover, with five models.</summary>
@@ -298,6 +301,7 @@ public static partial class Scenes
 		var crash = body.AddComponent<OppOnCrashCS>();
 		crash.ParentAI = ai;
 		crash.ParentMover = follow;
+		Obj("Wheel", body).AddComponent<opp_wheel_rotator>();
 		return group;
 	}
 }

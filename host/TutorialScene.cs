@@ -83,8 +83,9 @@ public static partial class Scenes
 		(pickups.FuelPackk, pickups.HealthPackk, pickups.CashPack, pickups.SlowMotionPack, pickups.BoostPack, pickups.RevivePack) =
 			(packs.Fuel, packs.Health, packs.Cash, packs.Slow, packs.Boost, packs.Revive);
 
-		// Nothing in the tutorial reads the race manager, the swipe input or the fuel gauge.
-		foreach (var g in new[] { gm.gameObject, swipe.gameObject, ai.PFMCS.gameObject, ai.PFMCS.FuelPercText.gameObject })
+		// Nothing in the tutorial reads the race manager, the swipe input, the fuel gauge or the speed manager and its text.
+		var speeds = ai.GetComponent<PlayerCarSpeedManager>();
+		foreach (var g in new Object[] { gm.gameObject, swipe.gameObject, ai.PFMCS.gameObject, ai.PFMCS.FuelPercText.gameObject, speeds.CarSpeedText.gameObject, speeds })
 			Object.DestroyImmediate(g);
 	}
 }

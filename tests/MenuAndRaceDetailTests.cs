@@ -51,8 +51,11 @@ public class MenuAndRaceDetailTests : GameTest
 		Engine.Run(6f);
 		var wheel = ai.PlayerCar1.transform.Find("FrontWheel");
 		var turned = wheel.localRotation;
+		var rivalWheel = Script<opp_wheel_rotator>().transform;
+		var spun = rivalWheel.localRotation;
 		Engine.Step();
 		Assert.NotEqual(turned, wheel.localRotation);
+		Assert.Equal(spun * Quaternion.Euler(-50, 0, 0), rivalWheel.localRotation);
 		var dust = Script<Game_Manager_CS>().dust_particles;
 		float speed = ai.PlayerCarMover.speed;
 		Assert.Equal(0.7f * speed - 5, dust.GetComponent<ParticleEmitter>().localVelocity.z, 2);
@@ -65,9 +68,9 @@ public class MenuAndRaceDetailTests : GameTest
 		Assert.InRange(particles.GetComponent<ParticleEmitter>().maxEmission, 5, 10.5f);
 		Key(KeyCode.Escape);
 		Engine.Run(0.2f);
-		turned = wheel.localRotation;
+		(turned, spun) = (wheel.localRotation, rivalWheel.localRotation);
 		Engine.Step();
-		Assert.Equal(turned, wheel.localRotation);
+		Assert.Equal((turned, spun), (wheel.localRotation, rivalWheel.localRotation));
 	}
 
 	[Fact]

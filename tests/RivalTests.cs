@@ -170,6 +170,18 @@ public class RivalTests : GameTest
 	}
 
 	[Fact]
+	public void AGoodRideInTheKnockoutComesSecondSoTheThirdRivalIsSwitchedOffThenCrossesFirstAndWins()
+	{
+		Open("Level4", 6);
+		Commands.Hold(700, 100, 10);
+		RunUntil(() => eliminator.collision_counter == 3);
+		Assert.False(Obj("Rival2Body").activeSelf);
+		RunUntil(() => eliminator.collision_counter == 4, 20);
+		Assert.True(eliminator.complete_on_eliminate && LapCountManagerCS.isLevelComplete);
+		Assert.Equal("No Reason", PlayerPrefs.GetString("LEVEL_FAILED_REASON"));
+	}
+
+	[Fact]
 	public void QuadBikesShiftFortyPointsAheadWhenThePlayerComesUpBehindThemAndWearRandomPaint()
 	{
 		Open("Level5");

@@ -50,8 +50,14 @@ public class TutorialTests : GameTest
 		Assert.True(cam.IsPlaying("CamAnimation12_BoostNew") && help.BoostEffectUI.activeSelf && help.BoostSheild.activeSelf);
 		Assert.True(help.BlurrEffect.activeSelf && help.BoostActivatedSound.activeSelf);
 		Assert.Equal(1, Time.timeScale);
-		Engine.Run(6f);
+		var mover = help.PCAICS.PlayerCarMover;
+		var z = mover.transform.position.z;
+		Engine.Run(1f);
+		Assert.Equal(100, mover.transform.position.z - z, 0);
+		Assert.Equal("Run", help.PCAICS.PlayerCar1.transform.GetChild(0).GetComponent<Animation>().Playing);
+		Engine.Run(5f);
 		Assert.Equal(0, PlayerPrefs.GetInt("MOTION_BLUR"));
+		Assert.InRange(help.PCAICS.CurrentSpeed - mover.speed, 0, 1);
 		Assert.False(help.BlurrEffect.activeSelf);
 		PlayerPrefs.SetInt("SLOW_PICKUP_NUMBERS", 0);
 		Engine.Run(2.1f);
@@ -67,6 +73,7 @@ public class TutorialTests : GameTest
 		Assert.Equal(0.5f, Time.timeScale);
 		Assert.True(cam.IsPlaying("CamAnimation9_Slow") && help.SlowEffectUI.activeSelf);
 		Engine.Step();
+		Assert.InRange(help.PCAICS.CurrentSpeed - mover.speed, 0, 1);
 		Assert.True(help.SlowEffect.activeSelf);
 		Engine.Run(6.1f);
 		Assert.Equal(0, PlayerPrefs.GetInt("SLOW_EFFECT"));
