@@ -26,25 +26,24 @@ public abstract class WaypointMover : MonoBehaviour
 
 	void Update()
 	{
-		if (!moving) return;
 		var step = speed * Time.deltaTime;
-		for (bool passed = false; step > 0; passed = true)
+		if (!moving || step <= 0) return;
+		var target = path.GetChild(currentPoint).position;
+		var gap = Vector3.Distance(transform.position, target);
+		// One waypoint a frame at most, so a script can see each point the mover heads for;
+		// the rest of the step goes on towards the next one.
+		if (gap <= step)
 		{
-			var target = path.GetChild(currentPoint).position;
-			var gap = Vector3.Distance(transform.position, target);
-			// One waypoint a frame at most, so a script can see each point the mover heads for;
-			// the rest of the step goes on towards the next one.
-			if (gap > step || passed)
-			{
-				var d = target - transform.position;
-				if (gap > 0) transform.rotation = Quaternion.Euler(0, (float)(System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI), 0);
-				transform.position += gap > step ? d * (step / gap) : d;
-				return;
-			}
 			transform.position = target;
 			currentPoint = (currentPoint + 1) % path.childCount;
 			step -= gap;
+			target = path.GetChild(currentPoint).position;
+			gap = Vector3.Distance(transform.position, target);
+			if (step <= 0 || gap <= 0) return;
 		}
+		var d = target - transform.position;
+		transform.rotation = Quaternion.Euler(0, (float)(System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI), 0);
+		transform.position += d * System.Math.Min(1, step / gap);
 	}
 }
 
