@@ -20,6 +20,7 @@ public class EnableOtherObjectOnEnable : MonoBehaviour
     }
     void OnDisable()
     {
+        CancelInvoke("EnObject");
         Invoke("DisObject", 0f);
     }
     void DisObject()

@@ -38,7 +38,8 @@ public class MenuOppAI : MonoBehaviour {
 		// points; the lead limit is 10 points in every band.
 		if(CenterBike.currentPoint + 1 >= 1 && CenterBike.currentPoint + 1 <= 5)
 		{
-			if(MYIMOVE.currentPoint >= CenterBike.currentPoint + 1 + 10)
+			// A rider on points 91-100 is behind, across the lap line, as this band places it.
+			if(MYIMOVE.currentPoint >= CenterBike.currentPoint + 1 + 10 && MYIMOVE.currentPoint <= 90)
 			{
 				MyInnerBody.SetActive(false);
 				

@@ -37,6 +37,16 @@ public class MenuAndRaceDetailTests : GameTest
 		Assert.InRange(rival.MYIMOVE.currentPoint, rival.CenterBike.currentPoint - 5, rival.CenterBike.currentPoint - 3);
 		Engine.Run(4.1f);
 		Assert.True(rival.MyInnerBody.activeSelf && rival.GetComponent<ObjectFollowCS>().enabled);
+		var second = Obj("MenuRival2").GetComponent<MenuOppAI>();
+		var rider = second.MYIMOVE;
+		second.CenterBike.Stop();
+		second.CenterBike.currentPoint = 2;
+		rider.currentPoint = 20;
+		Engine.Step();
+		Assert.Equal(98, rider.currentPoint);
+		rider.transform.position = rider.path.GetChild(97).position;
+		Engine.Run(1f);
+		Assert.InRange(rider.currentPoint, 99, 101);
 		Commands.Send("Tiger", "play_barkingAnim");
 		Assert.Contains(Engine.Live(), g => g.GetComponent<AudioSource>()?.clip?.name == "TigerRoar");
 		Obj("Tiger").GetComponent<model_anim>().mainCam = null;
@@ -133,6 +143,11 @@ public class MenuAndRaceDetailTests : GameTest
 		Assert.True(menu.upBgObjects.activeSelf);
 		Key(KeyCode.Escape);
 		Engine.Run(0.1f);
+		Assert.False(menu.upBgObjects.activeSelf);
+		Key(KeyCode.Escape);
+		Engine.Run(0.5f);
+		Key(KeyCode.Escape);
+		Engine.Run(1f);
 		Assert.False(menu.upBgObjects.activeSelf);
 		var more = Script<EnableOnTimeScale1>();
 		more.OnAdClicked();
