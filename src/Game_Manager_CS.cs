@@ -467,10 +467,10 @@ public class Game_Manager_CS : MonoBehaviour
     }
     void opp0_audio()
     {
-        mute_oppo_audios(false);
+        mute_oppo_audios(true);
     }
     /// <summary>
-    /// Time runs 5 seconds before freezing, and opponent sounds play again at 4.8 seconds.
+    /// Time runs 5 seconds before freezing, and opponent sounds are paused at 4.8 seconds.
     /// </summary>
     public void ShowLevelFailedObjects()
     {

@@ -84,8 +84,8 @@ public class Opponent_AI_CS : MonoBehaviour {
 		
 		
 		// Delay stays true until EnableFollow runs 1.5 s later, so one overtake triggers one
-		// shift.
-		if (PlayerMover.currentPoint > Mover.currentPoint && Delay == false)
+		// shift. A rival more than half a lap behind by number is ahead across the lap line.
+		if (PlayerMover.currentPoint > Mover.currentPoint && PlayerMover.currentPoint - Mover.currentPoint < MaxWayPointNumber / 2 && Delay == false)
 		if (PlayerPrefs.GetString("LEVEL_FAILED_REASON", "No Reason") != "Destroyed")
 		{
 			Delay = true;

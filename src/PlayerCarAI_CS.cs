@@ -59,7 +59,7 @@ public class PlayerCarAI_CS : MonoBehaviour {
 
 	void Awake() {
 		// Keeps the inspector MaxSpeed so Update can bring a boosted MaxSpeed back down to it once
-		// the button is released.
+		// the button is released; Start keeps it again once the selected car's bonus is added.
 		OrignalMaxSpeed = MaxSpeed;
 		get_player_number ();
 	}
@@ -153,6 +153,7 @@ public class PlayerCarAI_CS : MonoBehaviour {
 		Invoke ("delaySpeed",3.8f);
 		DisableAllPlayerCars ();
 		activateAcquiredPlayer ();
+		OrignalMaxSpeed = MaxSpeed;
 		PlayerPrefs.SetString ("LEVEL_FAILED_REASON", "No Reason");
 
         OffSkidMark();
@@ -417,12 +418,13 @@ public class PlayerCarAI_CS : MonoBehaviour {
 
     void DisableAllPlayerCars()
     {
-        PlayerCar1.SetActive(false);
-        PlayerCar2.SetActive(false);
-        PlayerCar3.SetActive(false);
-        PlayerCar4.SetActive(false);
-        PlayerCar5.SetActive(false);
-        PlayerCar6.SetActive(false);
+        // Unassigned slots are skipped, as activateAcquiredPlayer maps them to Player_empty.
+        if (PlayerCar1 != null) PlayerCar1.SetActive(false);
+        if (PlayerCar2 != null) PlayerCar2.SetActive(false);
+        if (PlayerCar3 != null) PlayerCar3.SetActive(false);
+        if (PlayerCar4 != null) PlayerCar4.SetActive(false);
+        if (PlayerCar5 != null) PlayerCar5.SetActive(false);
+        if (PlayerCar6 != null) PlayerCar6.SetActive(false);
 
     }
 

@@ -16,7 +16,7 @@ public class reset_position : MonoBehaviour {
 	
 		transform.localPosition = reset_transform.localPosition;
 		barrel_rig.constraints = RigidbodyConstraints.FreezePosition;
-		barrel_rig.constraints = RigidbodyConstraints.FreezeRotation;
+		barrel_rig.constraints |= RigidbodyConstraints.FreezeRotation;
 
 		Invoke ("activate_rig", 3f);
 	}

@@ -67,7 +67,8 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RigidbodyConstraints { None, FreezePositionY, FreezePosition, FreezeRotation, FreezeAll }
+	[System.Flags]
+	public enum RigidbodyConstraints { None = 0, FreezePositionY = 4, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
 
 	public class Rigidbody : Component
 	{

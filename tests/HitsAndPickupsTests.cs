@@ -170,6 +170,7 @@ public class HitsAndPickupsTests : GameTest
 		Assert.False(barrel.useGravity);
 		Engine.Run(1.1f);
 		Assert.True(group == null);
+		Assert.Equal(RigidbodyConstraints.FreezeAll, barrel.constraints);
 		Engine.Run(1f);
 		Assert.Equal("Barrels(Clone)", spawner.transform.GetChild(0).name);
 		Assert.Equal(spawner.transform.position, spawner.transform.GetChild(0).position);

@@ -51,6 +51,12 @@ public class RaceTests : GameTest
 		Engine.Run(1f);
 		Assert.True(Up(gm, gm.PlayScreenObjects));
 		Assert.Equal(0, PlayerPrefs.GetInt("IS_PAUSED", 1));
+		Assert.Equal(52, ai.MaxSpeed);
+		Engine.Open("Level1");
+		ai = Script<PlayerCarAI_CS>();
+		(ai.PlayerCar6, ai.Player_empty) = (null, new GameObject("Player_empty"));
+		Engine.Step();
+		Assert.True(ai.PlayerCar3.activeSelf && !ai.PlayerCar1.activeSelf && !ai.Player_empty.activeSelf);
 	}
 
 	[Fact]
@@ -130,8 +136,10 @@ public class RaceTests : GameTest
 		Commands.Swipe("right");
 		Assert.Equal(0, Script<PlayerCarAI_CS>().CarLane);
 		Assert.True(Script<hoMove>().speed < speed - 0.5f);
+		Assert.True(gm.opponent_horses.All(a => a.isPlaying));
 		Engine.Run(5f);
 		Assert.Equal(0, Time.timeScale);
+		Assert.DoesNotContain(gm.opponent_horses, a => a.isPlaying);
 	}
 
 	[Fact]

@@ -173,7 +173,7 @@ public class RivalTests : GameTest
 	public void AGoodRideInTheKnockoutComesSecondSoTheThirdRivalIsSwitchedOffThenCrossesFirstAndWins()
 	{
 		Open("Level4", 6);
-		Commands.Hold(700, 100, 10);
+		Commands.Hold(700, 100, 9);
 		RunUntil(() => eliminator.collision_counter == 3);
 		Assert.False(Obj("Rival2Body").activeSelf);
 		RunUntil(() => eliminator.collision_counter == 4, 20);
@@ -223,5 +223,11 @@ public class RivalTests : GameTest
 		Assert.InRange((car.Mover.currentPoint - player.currentPoint + 101) % 101, 38, 41);
 		Engine.Run(1.6f);
 		Assert.NotSame(paint, car.OppCar2.GetComponent<MeshRenderer>().material);
+		car.Mover.currentPoint = 79;
+		player = PlayerAt(80);
+		Engine.Step();
+		Assert.InRange((car.Mover.currentPoint - player.currentPoint + 101) % 101, 38, 41);
+		Engine.Run(1.6f);
+		Assert.True(car.GetComponent<ObjectFollowCS>().enabled);
 	}
 }
