@@ -174,6 +174,10 @@ public class CollisionDetectorCS : MonoBehaviour {
 	{
 		MotionPickupSound.active = false;
 	}
+	void DisableRevivePickup()
+	{
+		RevivePickupSound.active = false;
+	}
 
 	/// <summary>
 	/// Runs two seconds after the pickup, so the counter rises after the +1 display has shown;
@@ -258,9 +262,8 @@ public class CollisionDetectorCS : MonoBehaviour {
 			
 			// Hits are ignored for health while MOTION_BLUR is set and in the tutorial level.
 			if(PlayerPrefs.GetInt ("MOTION_BLUR", 0) == 0 && Application.loadedLevelName != "Level_Tutorial" ) {
-				// Using <= lets CarHitValue reach MaxCarHitValue + 1, while the Opponent branch
-				// stops at MaxCarHitValue.
-				if(CarHitValue <= MaxCarHitValue) {
+				// CarHitValue stops at MaxCarHitValue, as in the Opponent branch.
+				if(CarHitValue < MaxCarHitValue) {
 					CarHitValue++;
 				}
 				// Each hit removes 1/MaxCarHitValue of the bar, e.g. 0.1 when MaxCarHitValue is
@@ -296,7 +299,7 @@ public class CollisionDetectorCS : MonoBehaviour {
 
 		// Barrel hits always count, with no MOTION_BLUR, tutorial or WaitForNextHurdle check.
 		if(obj.collider.gameObject.tag == "barrel") {
-				if(CarHitValue <= MaxCarHitValue) {
+				if(CarHitValue < MaxCarHitValue) {
 					CarHitValue++;
 				}
 				HealthBarImg.fillAmount -= (1.0f/MaxCarHitValue) * 1.0f;
@@ -464,6 +467,7 @@ public class CollisionDetectorCS : MonoBehaviour {
 
 			if (PlayerPrefs.GetInt("SOUND", 0) == 1 ){
 				RevivePickupSound.active = true;
+				Invoke ("DisableRevivePickup", 2.0f);
 			}
 
 

@@ -16,10 +16,11 @@ public class DisplaySpeedCS : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		// Speed is shown as speed times Mutiplier; above 380 raw the text is fixed at 380MPH, e.g.
-		// speed 100 shows 200MPH.
-		if (ParentIMove.speed > 380.0f) {
+		// Speed is shown as speed times Mutiplier, capped at 380MPH, e.g. speed 100 shows 200MPH.
+		// temp_ keeps the capped value, so the text is rebuilt once the speed falls back.
+		if (Mutiplier * ParentIMove.speed > 380.0f) {
 			MyText.text = "380MPH";
+			temp_ = 380.0f;
 		} else {
 			temp = (int)(Mutiplier * ParentIMove.speed);
 			// The text is rebuilt only when the value changes, avoiding a string allocation each

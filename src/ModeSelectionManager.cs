@@ -74,6 +74,10 @@ public class ModeSelectionManager : MonoBehaviour
 
     public void LoadLevelAsyn(string name)
     {
+        // One load at a time: a second button or back press while loading is ignored.
+        if (is_loading)
+            return;
+        is_loading = true;
         loading_obj = Application.LoadLevelAsync(name);
         LoadingObjects.active = true;
     }

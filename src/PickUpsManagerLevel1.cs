@@ -53,7 +53,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 		{
 			// Items for the coming lap are added on top of those already placed; nothing here
 			// removes earlier packs.
-			once1 = true; PlaceLap1Cashh (); PlaceLap2Fuell (); PlaceLap2Revivee(); }
+			once1 = true; PlaceLap1Cashh (); PlaceLap2Fuell (); PlaceLap2Healthh (); PlaceLap2Revivee(); }
 		
 		if(LCMCS.CurrentLap == 2 && PlayerhoMove.currentPoint >= 95 && once2 == false)
 		{

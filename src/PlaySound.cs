@@ -71,8 +71,7 @@ public class PlaySound : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Null entries are skipped when playing but not when pausing, so a null slot throws here once
-	/// music is off.
+	/// Null entries are skipped when playing and when pausing.
 	/// </summary>
 	public void BgMusicCheck ()
 	{
@@ -90,7 +89,8 @@ public class PlaySound : MonoBehaviour
 		{
 			for (int i = 0; i < awakeAudioSources.Length; i++) 
 			{
-				awakeAudioSources [i].Pause ();
+				if (awakeAudioSources [i])
+					awakeAudioSources [i].Pause ();
 			}
 		}
 	}
@@ -99,7 +99,8 @@ public class PlaySound : MonoBehaviour
 	{
 		for (int i = 0; i < awakeAudioSources.Length; i++) 
 		{
-			awakeAudioSources [ i].Pause ();
+			if (awakeAudioSources [ i])
+				awakeAudioSources [ i].Pause ();
 		}
 	}
 

@@ -171,6 +171,14 @@ public class PlayerCarSpeedManager : MonoBehaviour
                     temp -= SpeedDeccrementThreshold;
                 }
             }
+            else if (CarScript.currentPoint >= DecreasingSpeedPoint11 &&
+                CarScript.currentPoint <= DecreasingSpeedPoint12)
+            {
+                if (temp > MinSpeed)
+                {
+                    temp -= SpeedDeccrementThreshold;
+                }
+            }
 
             else
             {//when the hovercraft is not near any juncture simply add up its speed

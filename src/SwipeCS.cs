@@ -287,7 +287,7 @@ public class SwipeCS : MonoBehaviour {
 						
 						push_tutorial();
 					}
-					else if(touch.phase == TouchPhase.Ended)
+					else if(touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 					{
 						PCAICS.instance.OnPushButtonExit();
 						
