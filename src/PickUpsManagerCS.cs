@@ -241,7 +241,7 @@ public class PickUpsManagerCS : MonoBehaviour {
 			
 		case 3:
 			
-			InstantiateRevivePackOnCenterLane(435,460);
+			InstantiateRevivePackOnLeftLane(435,460);
 			break;
 		}
 	}
@@ -791,5 +791,9 @@ public class PickUpsManagerCS : MonoBehaviour {
 	void InstantiateRevivePackOnRightLane(int Point1, int Point2) {
 		// This uses a lane offset of 14, where the other lane helpers use 14.5.
 		Instantiate(RevivePack, PathParent.transform.GetChild(Random.Range(Point1,Point2+1)-1).transform.position+new Vector3(14f,0f,0f), Quaternion.identity);
+	}
+	
+	void InstantiateRevivePackOnLeftLane(int Point1, int Point2) {
+		Instantiate(RevivePack, PathParent.transform.GetChild(Random.Range(Point1,Point2+1)-1).transform.position+new Vector3(-14f,0f,0f), Quaternion.identity);
 	}
 }

@@ -450,17 +450,17 @@ public class PlayerCarAI_CS : MonoBehaviour {
 			if (car == CarList [player_carNumber]) {
 				
 				car.SetActive (true);
-				// The speed bonus depends on the slot: slots 2 and 3 add slot/1.5 to MaxSpeed, and
-				// the others add slot/2 in integer division, e.g. slot 5 adds 2.
-				CurrentSpeed = CurrentSpeed + (player_carNumber * 2);
-				if (player_carNumber > 1 && player_carNumber <= 3)
-					MaxSpeed = MaxSpeed + ((float)player_carNumber / (float)1.5f);
-				else
-					MaxSpeed = MaxSpeed + (player_carNumber / 2);
 			} else {
 				car.SetActive (false);
 			}
 		}
+		// The speed bonus depends on the slot: slots 2 and 3 add slot/1.5 to MaxSpeed, and
+		// the others add slot/2 in integer division, e.g. slot 5 adds 2.
+		CurrentSpeed = CurrentSpeed + (player_carNumber * 2);
+		if (player_carNumber > 1 && player_carNumber <= 3)
+			MaxSpeed = MaxSpeed + ((float)player_carNumber / (float)1.5f);
+		else
+			MaxSpeed = MaxSpeed + (player_carNumber / 2);
 	}
 
 
