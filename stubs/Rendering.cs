@@ -32,8 +32,8 @@ namespace UnityEngine
 	}
 }
 
-// Stand-in for the HOTween tweening library: Opponent_AI.6.cs imports these namespaces and calls
-// nothing in them.
+// Stand-in for the HOTween tweening library: Opponent_AI.SeventhToNinthShiftPoints.cs imports these
+// namespaces and calls nothing in them.
 namespace Holoville.HOTween { internal static class Unused { } }
 namespace Holoville.HOTween.Core { internal static class Unused { } }
 namespace Holoville.HOTween.Plugins { internal static class Unused { } }
