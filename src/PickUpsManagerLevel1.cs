@@ -83,8 +83,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 		Hurdle1.SetActive(false); Hurdle2.SetActive(false); Hurdle3.SetActive(false); 
 		Hurdle4.SetActive(false); Hurdle5.SetActive(false); Hurdle6.SetActive(false); 
 		// Random.Range(1,7) on ints yields 1 to 6, one per hurdle; each value is equally likely.
-		int randomNum = Random.Range(1,7);
-		switch(randomNum)
+		switch(Random.Range(1,7))
 		{
 		case 1:  Hurdle1.SetActive(true);  break;
 		case 2:  Hurdle2.SetActive(true);  break;
@@ -99,8 +98,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	{
 		// Each group of three cash packs shares one random lane, so a group always forms a single
 		// line across consecutive path points.
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 				// Passing the same number twice, as in (11,11), pins the pack to exactly that path
@@ -120,8 +118,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 				InstantiateCashPackOnLeftLane(15,15);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 				InstantiateCashPackOnRightLane(26,26);
@@ -139,8 +136,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 				InstantiateCashPackOnLeftLane(28,28);
 			break;
 		}
-		int randomNumm3 = Random.Range(1,4);
-		switch(randomNumm3)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 				InstantiateCashPackOnRightLane(50,50);
@@ -158,8 +154,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 				InstantiateCashPackOnLeftLane(54,54);
 			break;
 		}
-		int randomNumm4 = Random.Range(1,4);
-		switch(randomNumm4)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 				InstantiateCashPackOnRightLane(70,70);
@@ -177,8 +172,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 				InstantiateCashPackOnLeftLane(72,72);
 			break;
 		}
-		int randomNumm5 = Random.Range(1,4);
-		switch(randomNumm5)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 				// Points 94 to 96 sit at the lap trigger point 95, so this group is placed just as
@@ -203,8 +197,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	{
 		// Here case 1 is the center lane, while the cash and revive placers use case 1 for the
 		// right lane. Each lane still has a one in three chance.
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(30,30);
@@ -222,8 +215,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 			InstantiateFuelPackOnRightLane(32,32);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(80,80);
@@ -244,8 +236,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap2Fuell()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(3,3);
@@ -266,8 +257,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap3Fuell()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(30,30);
@@ -285,8 +275,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 			InstantiateFuelPackOnRightLane(32,32);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(80,80);
@@ -307,8 +296,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap4Fuell()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(3,3);
@@ -326,8 +314,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 			InstantiateFuelPackOnRightLane(5,5);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateFuelPack(58,58);
@@ -349,8 +336,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 
 	void PlaceLap1Healthh()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			// A health pack uses a two-point range, so its exact point is also random: 84 or 85.
@@ -369,8 +355,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	/// </summary>
 	void PlaceLap2Healthh()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateHealthPack(6,7);
@@ -382,8 +367,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 			InstantiateHealthPackOnRightLane(6,7);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateHealthPack(75,76);
@@ -398,8 +382,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap3Healthh()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateHealthPack(56,57);
@@ -411,8 +394,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 			InstantiateHealthPackOnRightLane(56,57);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateHealthPack(84,85);
@@ -427,8 +409,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap4Healthh()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateHealthPack(6,7);
@@ -440,8 +421,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 			InstantiateHealthPackOnRightLane(6,7);
 			break;
 		}
-		int randomNumm2 = Random.Range(1,4);
-		switch(randomNumm2)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateHealthPack(75,76);
@@ -460,8 +440,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	/// </summary>
 	void PlaceLap1Revivee()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			// The range 6 to 8 puts the revive pack on point 6, 7 or 8.
@@ -477,8 +456,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap2Revivee()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateRevivePackOnRightLane(39,42);
@@ -493,8 +471,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap3Revivee()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateRevivePackOnRightLane(6,8);
@@ -509,8 +486,7 @@ public class PickUpsManagerLevel1 : MonoBehaviour {
 	}
 	void PlaceLap4Revivee()
 	{
-		int randomNumm = Random.Range(1,4);
-		switch(randomNumm)
+		switch(Random.Range(1,4))
 		{
 		case 1:
 			InstantiateRevivePackOnRightLane(39,42);
