@@ -13,7 +13,7 @@ public class BoostPickupsMang : MonoBehaviour {
 	public Color FaintColor;	
 	public Color AcquiredColor;	
 	
-	private float  temp;
+	private float  alpha;
   	public bool reducing;	
   	
   	public GameObject BoostInappButton;
@@ -30,7 +30,7 @@ public class BoostPickupsMang : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Starting just above the maximum makes the first pulse step fade out.
-		temp = MaxAlphaValue + 1;
+		alpha = MaxAlphaValue + 1;
 		BoostInappButton.SetActive (false);
 	}
 	
@@ -54,24 +54,24 @@ public class BoostPickupsMang : MonoBehaviour {
 		else if(PlayerPrefs.GetInt ("BOOST_PICKUP_NUMBERS", 0) <= 0)
 		{
 			BoostInappButton.SetActive (true);		
-			// The direction changes only after temp crosses a bound, so it can pass the bound by
+			// The direction changes only after alpha crosses a bound, so it can pass the bound by
 			// up to one step, for example 200 to 205.
-			if(!reducing && temp >= MaxAlphaValue)
+			if(!reducing && alpha >= MaxAlphaValue)
 			{
 				reducing = true;
 			}
-			else if(reducing && temp <= MinAlphaValue)
+			else if(reducing && alpha <= MinAlphaValue)
 			{
 				reducing = false;
 			}
 			
 			if(reducing){
-				temp -= BlinkingSpeedLight;
+				alpha -= BlinkingSpeedLight;
 			}else if(!reducing){			
-				temp += BlinkingSpeedDark;
+				alpha += BlinkingSpeedDark;
 			}
 			
-			FaintColor.a = temp/255;
+			FaintColor.a = alpha/255;
 			
 			
 			BoostImage.color = FaintColor;

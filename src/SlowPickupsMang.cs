@@ -15,14 +15,14 @@ public class SlowPickupsMang : MonoBehaviour {
 	public float MaxAlphaValue = 200f;
 	public float BlinkingSpeedLight = 5f;
 	public float BlinkingSpeedDark = 5f;
-	float temp;
+	float alpha;
 	public bool reducing;
 	public GameObject SlowMotionInappButton;
 	// Use this for initialization
 	void Start () {
 		// Starting above MaxAlphaValue makes the first frame switch to reducing, so the pulse
 		// begins by fading.
-		temp = MaxAlphaValue + 1;
+		alpha = MaxAlphaValue + 1;
 		SlowMotionInappButton.SetActive (false);
 	}
 	
@@ -41,19 +41,19 @@ public class SlowPickupsMang : MonoBehaviour {
 
 			// The bounds are checked before stepping, so alpha can overshoot by one step, e.g. 200
 			// → 195 after reaching 200.
-			if (!reducing && temp >= MaxAlphaValue) {
+			if (!reducing && alpha >= MaxAlphaValue) {
 				reducing = true;
-			} else if (reducing && temp <= MinAlphaValue) {
+			} else if (reducing && alpha <= MinAlphaValue) {
 				reducing = false;
 			}
 			if (reducing) {
-				temp -= BlinkingSpeedLight;
+				alpha -= BlinkingSpeedLight;
 			} else if(!reducing) {
-				temp += BlinkingSpeedDark;
+				alpha += BlinkingSpeedDark;
 			}
 			// The alpha values are on a 0–255 scale; 50/255 gives about 0.2 and 200/255 about
 			// 0.78.
-			FaintColor.a = temp / 255f;
+			FaintColor.a = alpha / 255f;
 			SlowImage.color = FaintColor;
 		}
 	} 
