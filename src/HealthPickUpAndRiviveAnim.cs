@@ -11,7 +11,7 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 	public Color NormalColor;
 	public Color FaintColor;	
 	
-	private float  temp;
+	private float  alpha;
   	public bool reducing;	
   	public bool Revive;	
   	public bool LowHealth;	
@@ -25,7 +25,7 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		temp = MaxAlphaValue + 1;	
+		alpha = MaxAlphaValue + 1;	
 		
 		// Clears both flags on Start so state from an earlier race cannot start a blink.
 		PlayerPrefs.SetInt ("REVIVED_NOW", 0);
@@ -50,22 +50,22 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 			BlinkingSpeedDark = 60;	
 		
 			// The fade direction can go past a bound by one step before it flips.
-			if(!reducing && temp >= MaxAlphaValue)
+			if(!reducing && alpha >= MaxAlphaValue)
 			{
 				reducing = true;
 			}
-			else if(reducing && temp <= MinAlphaValue)
+			else if(reducing && alpha <= MinAlphaValue)
 			{
 				reducing = false;
 			}
 			
 			if(reducing){
-				temp -= BlinkingSpeedLight;
+				alpha -= BlinkingSpeedLight;
 			}else if(!reducing){			
-				temp += BlinkingSpeedDark;
+				alpha += BlinkingSpeedDark;
 			}
 			
-			FaintColor.a = temp/255;
+			FaintColor.a = alpha/255;
 			
 			
 			MyImage.color = FaintColor;
@@ -77,22 +77,22 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 			BlinkingSpeedLight = 10;	
 			BlinkingSpeedDark = 10;	
 		
-			if(!reducing && temp >= MaxAlphaValue)
+			if(!reducing && alpha >= MaxAlphaValue)
 			{
 				reducing = true;
 			}
-			else if(reducing && temp <= MinAlphaValue)
+			else if(reducing && alpha <= MinAlphaValue)
 			{
 				reducing = false;
 			}
 			
 			if(reducing){
-				temp -= BlinkingSpeedLight;
+				alpha -= BlinkingSpeedLight;
 			}else if(!reducing){			
-				temp += BlinkingSpeedDark;
+				alpha += BlinkingSpeedDark;
 			}
 			
-			FaintColor.a = temp/255;
+			FaintColor.a = alpha/255;
 			
 			
 			MyImage.color = FaintColor;

@@ -7,7 +7,7 @@ public class HealthPickUpAndRiviveAnimCS : MonoBehaviour {
 
 	public float MinAlphaValue = 50.0f;
 	public float MaxAlphaValue = 200.0f;
-	float temp;
+	float alpha;
 	public UnityEngine.UI.Image MyImage;
 	public Color NormalColor;
 	public Color FaintColor;
@@ -21,7 +21,7 @@ public class HealthPickUpAndRiviveAnimCS : MonoBehaviour {
 	void Start () {
 	
 		// Starts just above the max so the first blink frame begins by fading down.
-		temp = MaxAlphaValue + 1.0f;
+		alpha = MaxAlphaValue + 1.0f;
 
 		PlayerPrefs.SetInt ("LOW_HEALTH", 0);
 	}
@@ -60,47 +60,47 @@ public class HealthPickUpAndRiviveAnimCS : MonoBehaviour {
 			BlinkingSpeedLight = 30.0f;
 			BlinkingSpeedDark = 60.0f;
 
-			if ( !reducing && temp >= MaxAlphaValue)
+			if ( !reducing && alpha >= MaxAlphaValue)
 			{
 				reducing = true;
 			}
-			else if ( reducing && temp <= MinAlphaValue)
+			else if ( reducing && alpha <= MinAlphaValue)
 			{
 				reducing = false;
 			}			
 			if (reducing) {
 				// The step is per frame, not scaled by time, so blink speed depends on frame rate;
 				// alpha can overshoot the limits by up to one step.
-				temp -= BlinkingSpeedLight;
+				alpha -= BlinkingSpeedLight;
 			}
 			else if (!reducing) {
-				temp += BlinkingSpeedDark;
+				alpha += BlinkingSpeedDark;
 			}
 			
 			// The alpha range is kept in 0 to 255 units and converted to Unity's 0 to 1 here.
-			FaintColor.a = temp/255.0f;
+			FaintColor.a = alpha/255.0f;
 			MyImage.color = FaintColor;
 		}
 		else if(LowHealth)
 		{
 			BlinkingSpeedLight = 10.0f;
 			BlinkingSpeedDark = 10.0f;
-			if ( !reducing && temp >= MaxAlphaValue)
+			if ( !reducing && alpha >= MaxAlphaValue)
 			{
 				reducing = true;
 			}
-			else if ( reducing && temp <= MinAlphaValue)
+			else if ( reducing && alpha <= MinAlphaValue)
 			{
 				reducing = false;
 			}			
 			if (reducing) {
-				temp -= BlinkingSpeedLight;
+				alpha -= BlinkingSpeedLight;
 			}
 			else if (!reducing) {
-				temp += BlinkingSpeedDark;
+				alpha += BlinkingSpeedDark;
 			}
 			
-			FaintColor.a = temp/255.0f;
+			FaintColor.a = alpha/255.0f;
 			MyImage.color = FaintColor;
 		}
 		else{
