@@ -486,7 +486,7 @@ public class CollisionDetectorCS : MonoBehaviour {
 	AudioSource PlayClipAt(AudioClip clip, Vector3 pos,float vol){
 		GameObject tempGO = new GameObject("TempAudio"); // create the temp object
 		tempGO.transform.position = pos; // set its position
-		AudioSource aSource = tempGO.AddComponent<AudioSource>() as AudioSource; // add an audio source
+		AudioSource aSource = tempGO.AddComponent<AudioSource>(); // add an audio source
 		aSource.clip = clip; // define the clip
 		aSource.pitch = 1.1f;
 		aSource.volume = vol;

@@ -103,7 +103,7 @@ public class Game_Manager_Main_Menu_New : MonoBehaviour {
 		CheckSoundSprite();
 
 		// Keeps the screen awake while menus and loading are shown.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 
 

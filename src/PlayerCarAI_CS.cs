@@ -458,7 +458,7 @@ public class PlayerCarAI_CS : MonoBehaviour {
 		// the others add slot/2 in integer division, e.g. slot 5 adds 2.
 		CurrentSpeed = CurrentSpeed + (player_carNumber * 2);
 		if (player_carNumber > 1 && player_carNumber <= 3)
-			MaxSpeed = MaxSpeed + ((float)player_carNumber / (float)1.5f);
+			MaxSpeed = MaxSpeed + ((float)player_carNumber / 1.5f);
 		else
 			MaxSpeed = MaxSpeed + (player_carNumber / 2);
 	}

@@ -53,7 +53,7 @@ public class instantiate_barrel : MonoBehaviour
 	void inst ()
 	{	
 		inst_no = 1;	
-        GameObject instantiated = Instantiate(barrel_grp, transform.position , transform.rotation ) as GameObject;
+        GameObject instantiated = Instantiate(barrel_grp, transform.position , transform.rotation );
 		instantiated.transform.parent = gameObject.transform;	
 	}
 	
