@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class PlayerCarSpeedManager : MonoBehaviour
 {
     public hoMove CarScript;
-    float temp;
+    float targetSpeed;
     public LapCountManagerCS LCM;
     /// <summary>
     /// Each flag makes its lap's raise happen once, though Update sees that lap on many frames.
@@ -50,7 +50,7 @@ public class PlayerCarSpeedManager : MonoBehaviour
     void Start()
     {
         //which ever player selected its speed will get set here on start
-        temp = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
+        targetSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
         // MinSpeed is the selected car's speed, so junction slowdown never goes much below the
         // starting speed. It is 0 if no car speed was ever saved.
         MinSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
@@ -59,8 +59,8 @@ public class PlayerCarSpeedManager : MonoBehaviour
     public void OnRevive()
     {
         //useful when re-lifed again
-        temp = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
-        // Only temp and MinSpeed reset, so MaxSpeed keeps the lap raises already earned.
+        targetSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
+        // Only targetSpeed and MinSpeed reset, so MaxSpeed keeps the lap raises already earned.
         MinSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
     }
 
@@ -114,13 +114,13 @@ public class PlayerCarSpeedManager : MonoBehaviour
         //if fuel has gone empty  set a constant speed so that it slows down
         if (PlayerPrefs.GetInt("FUEL_ENDED", 0) == 1 || PlayerPrefs.GetInt("CAR_CRASHED", 0) == 1)
         {
-            CarScript.ChangeSpeed(temp);
+            CarScript.ChangeSpeed(targetSpeed);
             // Speed drops 0.5 per frame while the reported speed is at least 0.5, so from 100 it
             // takes about 200 frames to stop. ChangeSpeed runs before the decrement, so the car
-            // lags one step behind temp.
+            // lags one step behind targetSpeed.
             if (CarScript.speed >= 0.5)
             {
-                temp -= 0.5f;
+                targetSpeed -= 0.5f;
             }
         }
         else if (!LapCountManagerCS.isLevelComplete && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0 && PlayerPrefs.GetInt("IS_PAUSED", 0) == 0)
@@ -132,75 +132,75 @@ public class PlayerCarSpeedManager : MonoBehaviour
                 CarScript.currentPoint <= DecreasingSpeedPoint2)
             {
 
-                // Slowing stops once temp is no longer above MinSpeed, so it can end up to one
-                // decrement below it.
-                if (temp > MinSpeed)
+                // Slowing stops once targetSpeed is no longer above MinSpeed, so it can end up to
+                // one decrement below it.
+                if (targetSpeed > MinSpeed)
                 {
-                    temp -= SpeedDeccrementThreshold;
+                    targetSpeed -= SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint3 &&
                 CarScript.currentPoint <= DecreasingSpeedPoint4)
             {
-                if (temp > MinSpeed)
+                if (targetSpeed > MinSpeed)
                 {
-                    temp -= SpeedDeccrementThreshold;
+                    targetSpeed -= SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint5 &&
                 CarScript.currentPoint <= DecreasingSpeedPoint6)
             {
-                if (temp > MinSpeed)
+                if (targetSpeed > MinSpeed)
                 {
-                    temp -= SpeedDeccrementThreshold;
+                    targetSpeed -= SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint7 &&
                 CarScript.currentPoint <= DecreasingSpeedPoint8)
             {
-                if (temp > MinSpeed)
+                if (targetSpeed > MinSpeed)
                 {
-                    temp -= SpeedDeccrementThreshold;
+                    targetSpeed -= SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint9 &&
                 CarScript.currentPoint <= DecreasingSpeedPoint10)
             {
-                if (temp > MinSpeed)
+                if (targetSpeed > MinSpeed)
                 {
-                    temp -= SpeedDeccrementThreshold;
+                    targetSpeed -= SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint11 &&
                 CarScript.currentPoint <= DecreasingSpeedPoint12)
             {
-                if (temp > MinSpeed)
+                if (targetSpeed > MinSpeed)
                 {
-                    temp -= SpeedDeccrementThreshold;
+                    targetSpeed -= SpeedDeccrementThreshold;
                 }
             }
 
             else
             {//when the hovercraft is not near any juncture simply add up its speed
-                // The check is <= before adding, so temp can pass MaxSpeed by one step: 180
+                // The check is <= before adding, so targetSpeed can pass MaxSpeed by one step: 180
                 // becomes 180.01.
-                if (temp <= MaxSpeed)
+                if (targetSpeed <= MaxSpeed)
                 {//increase each frame
-                    temp += SpeedIncrementThreshold;
+                    targetSpeed += SpeedIncrementThreshold;
                 }
             }
 
             //change speeds based on point scenarios
-            CarScript.ChangeSpeed(temp);
+            CarScript.ChangeSpeed(targetSpeed);
         }
         else if (LapCountManagerCS.isLevelComplete && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0)
         {//if level completed stop the car
-            CarScript.ChangeSpeed(temp);
+            CarScript.ChangeSpeed(targetSpeed);
             // Same stop ramp as a crash or empty fuel, but only when fuel has not ended, so the
             // two ramps never run in the same frame.
             if (CarScript.speed >= 0.5)
             {
-                temp -= 0.5f;
+                targetSpeed -= 0.5f;
             }
         }
     }

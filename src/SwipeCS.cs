@@ -255,7 +255,6 @@ public class SwipeCS : MonoBehaviour {
 		Touch[] touches = null;
 		int  count = 0;
 		Touch touch;
-		Vector2 vv;
 		
 		touches = Input.touches;
 		if(Input.touches.Length>0)
@@ -265,9 +264,8 @@ public class SwipeCS : MonoBehaviour {
 			for(count=0; count<touches.Length; count++)
 			{
 				touch = touches[count];
-				vv = touch.position; 
 				
-				if(boost_rect.Contains(vv) == true)
+				if(boost_rect.Contains(touch.position) == true)
 				{
 					if(Game_Manager_CS.isTutorial)
 					{
