@@ -8,7 +8,7 @@ public class HealthPercDisp : MonoBehaviour {
 	public UnityEngine.UI.Text HealtText;
 	public CollisionDetectorCS CDCS;
 
-	float temp, temp2, temp3;
+	float healthLeft, healthPercent, roundedPercent;
 
 	void Start () {
 	
@@ -16,14 +16,14 @@ public class HealthPercDisp : MonoBehaviour {
 
 	void Update () {
 
-		temp = CDCS.MaxCarHitValue - CDCS.CarHitValue;
+		healthLeft = CDCS.MaxCarHitValue - CDCS.CarHitValue;
 		
 		// For example, max 200 with 50 taken gives 75%; a max of 0 divides by zero.
-		temp2 = (temp / CDCS.MaxCarHitValue) * 100;
+		healthPercent = (healthLeft / CDCS.MaxCarHitValue) * 100;
 		
-		temp3 = Mathf.RoundToInt(temp2);
+		roundedPercent = Mathf.RoundToInt(healthPercent);
 
-		HealtText.text = "" + temp3 + "%";
+		HealtText.text = "" + roundedPercent + "%";
 
 	}
 }

@@ -4,7 +4,7 @@ public class PlayerWheelSpeedManager_CS : MonoBehaviour
 {
 
 	public hoMove PlayerMover;
-	float Temp = 5f;
+	float SpeedDivisor = 5f;
 
 	// Use this for initialization
 	void Start () {
@@ -16,7 +16,7 @@ public class PlayerWheelSpeedManager_CS : MonoBehaviour
 	{
 		if (Time.timeScale !=0) {
 			// Spin per frame is proportional to mover speed and is skipped while time is frozen.
-			transform.Rotate (PlayerMover.speed / Temp, 0, 0);
+			transform.Rotate (PlayerMover.speed / SpeedDivisor, 0, 0);
 		}
 	}
 }
