@@ -20,7 +20,7 @@ public class OppOnCrashCS : MonoBehaviour {
     /// Crash direction, 1 to 6, chosen in OnCrash and read every frame in Update while
     /// FirstHitImpact is set.
     /// </summary>
-    private int Temp; // selected from this variable 
+    private int CrashDirection; // selected from this variable 
     private Vector3 OrignalPosition;
     private Vector3 OrignalRotation;
     /// <summary>
@@ -87,7 +87,7 @@ public class OppOnCrashCS : MonoBehaviour {
         // CrashPosition1 moves it about (0.42, 0.12, 0.6) per frame.
         if (FirstHitImpact)
         {
-            if (Temp == 1)
+            if (CrashDirection == 1)
             {
                 // left 
 
@@ -96,14 +96,14 @@ public class OppOnCrashCS : MonoBehaviour {
                 // each frame.
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation1, 3 * Time.deltaTime);
             }
-            else if (Temp == 2)
+            else if (CrashDirection == 2)
             {
                 // right 
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition2, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation2, 3 * Time.deltaTime);
             }
-            else if (Temp == 3)
+            else if (CrashDirection == 3)
             {
                 // center 1
 
@@ -111,21 +111,21 @@ public class OppOnCrashCS : MonoBehaviour {
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation3, 3 * Time.deltaTime);
 
             }
-            else if (Temp == 4)
+            else if (CrashDirection == 4)
             {
                 // center 2
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition4, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation4, 3 * Time.deltaTime);
             }
-            else if (Temp == 5)
+            else if (CrashDirection == 5)
             {
                 // center 3
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition5, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation5, 3 * Time.deltaTime);
             }
-            else if (Temp == 6)
+            else if (CrashDirection == 6)
             {
                 // center 4
 
@@ -184,11 +184,12 @@ public class OppOnCrashCS : MonoBehaviour {
 
     public void OnCrash()
     {
-        // The car is knocked away from its lane: lane -1 uses Temp 2, lane 1 uses Temp 1, and the
-        // centre picks one of four. Any other lane value keeps the previous Temp.
+        // The car is knocked away from its lane: lane -1 uses CrashDirection 2, lane 1 uses
+        // CrashDirection 1, and the centre picks one of four. Any other lane value keeps the
+        // previous CrashDirection.
         if (ParentAI.CarLane == -1)
         {
-            Temp = 2;
+            CrashDirection = 2;
         }
 
         else if (ParentAI.CarLane == 0)
@@ -196,16 +197,16 @@ public class OppOnCrashCS : MonoBehaviour {
             switch (Random.Range(1, 5))
             {
                 case 1:
-                    Temp = 3;
+                    CrashDirection = 3;
                     break;
                 case 2:
-                    Temp = 4;
+                    CrashDirection = 4;
                     break;
                 case 3:
-                    Temp = 5;
+                    CrashDirection = 5;
                     break;
                 case 4:
-                    Temp = 6;
+                    CrashDirection = 6;
                     break;
             }
         }
@@ -213,7 +214,7 @@ public class OppOnCrashCS : MonoBehaviour {
 
         else if (ParentAI.CarLane == 1)
         {
-            Temp = 1;
+            CrashDirection = 1;
         }
         FirstHitImpact = true;
         // The crash motion lasts 1.5 s, then the pose is snapped back to the original.

@@ -16,7 +16,7 @@ public class OppOnCrashNew : MonoBehaviour
 
     public bool FirstHitImpact;  // set ture when play collides with opponent 
 
-    private int Temp; // selected from this variable 
+    private int CrashDirection; // selected from this variable 
     private Vector3 OrignalPosition;
     private Vector3 OrignalRotation;
     private bool Delay;
@@ -78,21 +78,21 @@ public class OppOnCrashNew : MonoBehaviour
 
         if (FirstHitImpact)
         {
-            if (Temp == 1)
+            if (CrashDirection == 1)
             {
                 // left 
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition1, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation1, 3 * Time.deltaTime);
             }
-            else if (Temp == 2)
+            else if (CrashDirection == 2)
             {
                 // right 
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition2, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation2, 3 * Time.deltaTime);
             }
-            else if (Temp == 3)
+            else if (CrashDirection == 3)
             {
                 // center 1
 
@@ -100,21 +100,21 @@ public class OppOnCrashNew : MonoBehaviour
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation3, 3 * Time.deltaTime);
 
             }
-            else if (Temp == 4)
+            else if (CrashDirection == 4)
             {
                 // center 2
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition4, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation4, 3 * Time.deltaTime);
             }
-            else if (Temp == 5)
+            else if (CrashDirection == 5)
             {
                 // center 3
 
                 this.transform.localPosition = Vector3.Lerp(this.transform.localPosition, this.transform.localPosition + CrashPosition5, 3 * Time.deltaTime);
                 this.transform.localEulerAngles = Vector3.Lerp(this.transform.localEulerAngles, this.transform.localEulerAngles + CrashRotation5, 3 * Time.deltaTime);
             }
-            else if (Temp == 6)
+            else if (CrashDirection == 6)
             {
                 // center 4
 
@@ -290,7 +290,7 @@ public class OppOnCrashNew : MonoBehaviour
     {
         if (ParentAI.CarLane == -1)
         {
-            Temp = 2;
+            CrashDirection = 2;
         }
 
         else if (ParentAI.CarLane == 0)
@@ -298,16 +298,16 @@ public class OppOnCrashNew : MonoBehaviour
             switch (Random.Range(1, 5))
             {
                 case 1:
-                    Temp = 3;
+                    CrashDirection = 3;
                     break;
                 case 2:
-                    Temp = 4;
+                    CrashDirection = 4;
                     break;
                 case 3:
-                    Temp = 5;
+                    CrashDirection = 5;
                     break;
                 case 4:
-                    Temp = 6;
+                    CrashDirection = 6;
                     break;
             }
         }
@@ -315,7 +315,7 @@ public class OppOnCrashNew : MonoBehaviour
 
         else if (ParentAI.CarLane == 1)
         {
-            Temp = 1;
+            CrashDirection = 1;
         }
         // Update does the per-frame offsetting while this is true. The Invoke ends it after 1.5 s.
         FirstHitImpact = true;
