@@ -38,8 +38,7 @@ public class instantiate_barrel : MonoBehaviour
 		else
 		{
 		// With no group assigned, the first child is removed instead.
-		GameObject inst = gameObject.transform.GetChild(0).gameObject;
-		Destroy(inst,1);
+		Destroy(gameObject.transform.GetChild(0).gameObject,1);
 		}
 		
 		
