@@ -16,9 +16,7 @@ public class CamFlashBlinker : MonoBehaviour {
 		
 		// Random.Range with int arguments excludes the upper bound, so the values are 1 to 10 and
 		// every case is covered.
-		int diff_time = Random.Range (1,11);
-		
-			switch(diff_time)
+			switch(Random.Range (1,11))
 			{
 				case 1:	Invoke ("OnRender",0.5f);break;
 				case 2:	Invoke ("OnRender",0.75f);break;
@@ -39,9 +37,7 @@ public class CamFlashBlinker : MonoBehaviour {
 		gameObject.GetComponent<SpriteRenderer>().enabled= true;
 		
 		// Every outcome gives the same 0.1 s on-time.
-		int time_ = Random.Range (1,11);
-		
-		switch(time_)
+		switch(Random.Range (1,11))
 		{
 			case 1:	Invoke ("OffRender",0.1f);break;
 			case 2:	Invoke ("OffRender",0.1f);break;
