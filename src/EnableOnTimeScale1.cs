@@ -15,7 +15,7 @@ public class EnableOnTimeScale1 : MonoBehaviour {
 		
 	}
 	
-	void ds (){
+	void HideRods (){
 		Rod1.SetActive (false);
 		Rod2.SetActive (false);
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 public class TyreDustManager : MonoBehaviour 
 {
 	
-	float TyreDustZPos;
+	float TyreDustZVelocity;
 	
 	public hoMove PlayerHomove;
 	
@@ -18,12 +18,12 @@ public class TyreDustManager : MonoBehaviour
 	{
 		// Dust speed follows player speed: at speed 10 the local z velocity is 2; at about 7.14
 		// and below it is 0 or negative.
-		TyreDustZPos = (0.7f * PlayerHomove.speed )-5;
+		TyreDustZVelocity = (0.7f * PlayerHomove.speed )-5;
 		
 		// Keeps the x and y velocity as they are and replaces only z.
 		gameObject.GetComponent<ParticleEmitter>().localVelocity = new Vector3(gameObject.GetComponent<ParticleEmitter>().localVelocity.x,
 																					gameObject.GetComponent<ParticleEmitter>().localVelocity.y,
-																								   TyreDustZPos
+																								   TyreDustZVelocity
 																					);
 	}
 }

@@ -2,21 +2,21 @@ using UnityEngine;
 
 public class WheelRotator : MonoBehaviour {
 	
-float temp;
+float spinSpeed;
 public float MaxSpeed = 180;
 void Start ()
 {
-	temp = PlayerPrefs.GetFloat("PlayerCarSpeed");
+	spinSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed");
 }
 	
 void Update () {
 	
-if (temp <= MaxSpeed) 
+if (spinSpeed <= MaxSpeed) 
 {
 	// Speed creeps up 0.005 per frame until it passes MaxSpeed.
-	temp +=0.005f;
+	spinSpeed +=0.005f;
 }
-	transform.Rotate(temp/7,0,0);
+	transform.Rotate(spinSpeed/7,0,0);
 }
 	
 }
