@@ -16,7 +16,7 @@ public class LevelSelectionManagerNew : MonoBehaviour
     public float MaxObjectSize = 2;
     public float MinObjectSize = 1;
     public ScrollManager SM;
-    int temp;
+    int fireTouchState;
     Rect RectFire;
     public Texture TempTex;
     public GameObject TempLoadingBackground;
@@ -306,7 +306,7 @@ public class LevelSelectionManagerNew : MonoBehaviour
             {
                 if (RectFire.Contains(Input.GetTouch(i).position))
                 {
-                    temp = 1;
+                    fireTouchState = 1;
                 }
             }
 
@@ -314,12 +314,12 @@ public class LevelSelectionManagerNew : MonoBehaviour
             {
                 if (RectFire.Contains(Input.GetTouch(i).position))
                 {
-                    temp = 2;
+                    fireTouchState = 2;
                 }
             }
             else
             {
-                temp = 3;
+                fireTouchState = 3;
             }
 
             i++;
@@ -415,7 +415,7 @@ public class LevelSelectionManagerNew : MonoBehaviour
     void OnGUIs()
     {
 
-        GUI.Label(new Rect(Screen.width * 0.25f, Screen.height * 0.4f, 200, 40), "Temp :" + temp); 
+        GUI.Label(new Rect(Screen.width * 0.25f, Screen.height * 0.4f, 200, 40), "Temp :" + fireTouchState); 
 
     }
 
